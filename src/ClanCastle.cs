@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Building subtype with no extra behaviour.
+/// </summary>
+public class ClanCastle : Building
+{
+}

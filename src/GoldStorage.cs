@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 仓库建筑
+/// </summary>
+public class GoldStorage : Building
+{
+}

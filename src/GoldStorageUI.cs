@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty UI component.
+/// </summary>
+public class GoldStorageUI : UIComponent{
+
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// All behaviour comes from Building.
+/// </summary>
+public class HeroHall : Building
+{
+}

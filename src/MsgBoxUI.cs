@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty window class.
+/// </summary>
+public class MsgBoxUI:UIWin
+{
+
+}

@@ -1,0 +1,13 @@
+namespace SDK
+{
+    public class KeyIV
+    {
+        public byte[] Key;
+        public byte[] IV;
+        public KeyIV(byte[] key, byte[] iv)
+        {
+            Key = key;
+            IV = iv;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Town hall panel that uses UIComponent behaviour unchanged.
+/// </summary>
+public class TownHallUI : UIComponent{
+
+}

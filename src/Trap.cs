@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Building subclass that adds nothing to the Building base.
+/// </summary>
+public class Trap : Building
+{
+    public Trap()
+    {
+    }
+}
