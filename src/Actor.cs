@@ -570,7 +570,7 @@ public class Actor : Entity
 
             //特效绑点
             Transform tef  =this.GetPointedAnchor("Effect");           
-            GameObject go = ResLoad.msInst.LoadEffect("Effect/Hero_Die",tef.position);
+            GameObject go = ResLoad.msInst.LoadEffect("Effect/Hero_Die",tef.position, Quaternion.identity);
             Utility.msInst.AttachNode(tef,go.transform,tef.name, false);
 
             Events.msInst.DispatchEvent(enumGameEvent.GE_HeroDie, this);

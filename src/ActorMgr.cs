@@ -357,7 +357,7 @@ public class ActorMgr : MonoBehaviour {
         // When a war or visit begins, only buddies are removed. When it ends, visitors, buddies
         // and enemies are all removed. The free GRen pool is reset either way, because its entries
         // may point at actors that were destroyed.
-        if (gamestatephase == enumGameStatePhase.Begin) {
+        if (gamestatephase == enumGameStatePhase.Enter) {
             RemoveActors(EntityCamp.EC_Buddy);
         }else {
             RemoveActors(EntityCamp.EC_Visit);

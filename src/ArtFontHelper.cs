@@ -43,7 +43,7 @@ public class ArtFontHelper : UIWin
 
         // Spacing grows with scale: scalePrecent 150 gives a step of 1.5 units.
         FontSpace = scalePrecent / 100f;
-        if (Symbol != SymbolType.None)
+        if (Symbol != SymbolType.NONE)
             InitFont(Symbol.ToString());
 
         for (int i = 1; i <= length; i++)

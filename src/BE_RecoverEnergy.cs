@@ -11,7 +11,7 @@ public class BE_RecoverEnergy : BuffEffect
 
     public override bool DoTick(Entity target, ref int outflag, _BEOutputValue outvalue)
     {
-        if (target.GetEntityType() == EntityType.Actor)
+        if (target.GetEntityType() == EntityType.ET_Actor)
         {
             AProperty property = (AProperty)target.GetProperty();
             int nOld = property.mnEnergyRS;
@@ -28,7 +28,7 @@ public class BE_RecoverEnergy : BuffEffect
     /// </summary>
     public override void Restore(Entity target, int outflag, _BEOutputValue outvalue)
     {
-        if (target.GetEntityType() == EntityType.Actor)
+        if (target.GetEntityType() == EntityType.ET_Actor)
         {
             AProperty property = (AProperty)target.GetProperty();
             property.mnEnergyRS += outvalue.RecoverEnergy;

@@ -11,7 +11,7 @@ public class BE_ReduceEnergy : BuffEffect
 
     public override bool DoTick(Entity target, ref int outflag, _BEOutputValue outvalue)
     {
-        if (target.GetEntityType() == EntityType.Actor)
+        if (target.GetEntityType() == EntityType.ET_Actor)
         {
             AProperty property = (AProperty)target.GetProperty();
             // Clamped at zero so energy never goes negative.

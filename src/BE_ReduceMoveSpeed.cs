@@ -10,7 +10,7 @@ public class BE_ReduceMoveSpeed : BuffEffect
 
     public override bool DoTick(Entity target, ref int outflag, _BEOutputValue outvalue)
     {
-        if (target.GetEntityType() == EntityType.Actor)
+        if (target.GetEntityType() == EntityType.ET_Actor)
         {
             Actor actor = (Actor)target;
             AProperty property = (AProperty)target.GetProperty();
@@ -30,7 +30,7 @@ public class BE_ReduceMoveSpeed : BuffEffect
     /// </summary>
     public override void Restore(Entity target, int outflag, _BEOutputValue outvalue)
     {
-        if (target.GetEntityType() == EntityType.Actor)
+        if (target.GetEntityType() == EntityType.ET_Actor)
         {
             Actor actor = (Actor)target;
             AProperty property = (AProperty)target.GetProperty();

@@ -26,7 +26,7 @@ public class BloodPop : MonoBehaviour
             return;
         }
 
-        Object obj = SDKMain.msInst.LoadRes("Misc/BloodPop","GameObject");
+        Object obj = SDKMain.msInst.LoadRes("Misc/BloodPop","GameObject") as Object;
 
         goBloodPop = GameObject.Instantiate(obj, Vector3.zero, Quaternion.identity) as GameObject;
         // Players anchor the numbers at "Head"; every other entity type uses "Tip".

@@ -33,7 +33,7 @@ public class BloodPopUp : MonoBehaviour {
         }
 
         // Disabling destroys this instance, so every enable loads a fresh one.
-        Object obj = SDKMain.msInst.LoadRes("Misc/BloodPopUp","GameObject");
+        Object obj = SDKMain.msInst.LoadRes("Misc/BloodPopUp","GameObject") as Object;
       
         goBloodPopUp = GameObject.Instantiate(obj,Vector3.zero,Quaternion.identity) as GameObject;
         goBloodPopUp.transform.parent = transform;

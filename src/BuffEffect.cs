@@ -1,5 +1,5 @@
 using UnityEngine;
-using Config;
+using static Config;
 
 public abstract class BuffEffect
 {

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System;
 using Proto;
+using MsgID = Proto.MsgID;
+using Method = Proto.Method;
 using SDK;
 using System.Collections.Generic;
 
@@ -229,9 +231,9 @@ public class Dradetix{
 			int num = hp.hp;
 			// A positive amount shows as healing. Zero and negative amounts show as damage.
 			if (num > 0) {
-				entity.PopupHpText(entity, num, HPType.Heal);
+				entity.PopupHpText(entity, num, (int)HPType.Heal);
 			} else {
-				entity.PopupHpText(entity, num, HPType.Hurt);
+				entity.PopupHpText(entity, num, (int)HPType.Hurt);
 			}
 		}
 		return null;
@@ -584,7 +586,7 @@ public class Dradetix{
 				string msg = sMsg.msg;
 				// The time value is converted to an int lifetime before it is passed to MessageUI.
 				int lifetime = Convert.ToInt32(sMsg.time);
-				MessageUI messageUI = UIManager.Instance.LoadUI<MessageUI>(UIManager.Folder.Default, PrefabName.MessageUI, null);
+				MessageUI messageUI = UIManager.Instance.LoadUI<MessageUI>(UIManager.Folder.Default, (int)PrefabName.MessageUI, null);
 				if (messageUI != null) {
 					messageUI.ShowInfo(msg, 1, 0, 0, lifetime);
 				}
@@ -1356,7 +1358,7 @@ public class Dradetix{
 		if (name=="BDie" && o is Building) {
 			Building thisBuilding = o as Building;
 			// Event.BDie, 建筑, 阵营, 实体ID, 破坏百分比
-			BProperty property = thisBuilding.GetProperty();
+			BProperty property = thisBuilding.GetProperty() as BProperty;
 			// The arguments are the camp name, the entity id and the destroy percentage.
 			SDKMain.msInst.Call("g_event_trigger","Event." + name, thisBuilding.GetSelfCamp().ToString(),
 				thisBuilding.GetEntityId(), property.mnDestroyRate);

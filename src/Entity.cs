@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Diagnostics;
-using Config;
+using static Config;
 using System.Collections.Generic;
 using System;
 

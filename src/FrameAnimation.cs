@@ -3,8 +3,6 @@ using System.Timers;
 
 
 
-public delegate void Call_Back_FrameAniamtion();
-
 /// <summary>
 /// Drives a UISprite from PlayAnimation. The timer only updates spriteName; the sprite itself is
 /// applied here in Update.

@@ -87,6 +87,7 @@ public enum FrameCys
 {
 	普通 =0,
 	高清 =1,
+	UI,
 }
 
 /// <summary>
@@ -324,6 +325,7 @@ public enum EntityType
 {
 	ET_Actor,
 	ET_Building,
+	Player,
 }
 
 /// <summary>
@@ -380,6 +382,7 @@ public enum DragType
 	Equip	= 1,
 	Off		= 2,
 	On		= 3,
+	Position,
 }
 
 
@@ -466,4 +469,5 @@ public enum ActorType
 	/// those also matches AT_NPC.
 	/// </summary>
 	AT_NPC			= 12,// npc
+	AT_Unknown		= 0,
 }

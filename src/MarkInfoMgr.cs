@@ -34,7 +34,7 @@ public class MarkInfoMgr : MonoBehaviour
                 MarkType mark=marks.Where(m=>m.markEnum == type[i]).ToList()[0];
                 mark.markObject.SetActive(true);
 
-                if (mark.markParent != MarkParent.none)
+                if (mark.markParent != MarkParent.None)
                 {
                     // The parent is matched by enum name, so a MarkParent value must share its
                     // name with a MarkEnum value.
@@ -67,5 +67,5 @@ public class MarkType
     public string markName { get { return markEnum.ToString(); } }
     public GameObject markObject;
 
-    public MarkParent markParent = MarkParent.none;
+    public MarkParent markParent = MarkParent.None;
 }

@@ -25,7 +25,7 @@ public class NetLogsSend : MonoBehaviour
 
     }
 
-    private static IPAddress serverIP = IPAddress.Parse("192.168.1.100");
+    private static IPAddress serverIP = IPAddress.Parse(PlayerPrefs.GetString("NetLogsServer", "127.0.0.1"));
     private static int serverPort = 8082;
     /// <summary>
     /// Shared static socket; logs are sent as UDP datagrams with no reply expected.

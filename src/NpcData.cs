@@ -1,12 +1,4 @@
 /// <summary>
-/// Only Hero is defined.
-/// </summary>
-public enum NpcType
-{
-    Hero = 1,
-}
-
-/// <summary>
 /// Shared base for NPC data such as HeroData.
 /// </summary>
 public class NpcData

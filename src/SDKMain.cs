@@ -543,7 +543,7 @@ public class SDKMain : MonoBehaviour
     /// Asks the script to load the resource; post-load handling runs only when a result comes back,
     /// and otherwise an error is logged and null returned.
     /// </summary>
-    public object LoadRes(String name, String cls)
+    public object LoadRes(String name, String cls = "GameObject")
     {
         if (msInst == null)
         {

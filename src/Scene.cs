@@ -551,7 +551,7 @@ public class Scene : MonoBehaviour, IPathOn
 	private void OnSceneChg(enumGameStatePhase gamestatephase, enumGameState gamestate)
 	{
 		// Each PVE, PVP or Home state starts from an unblocked grid.
-		if (gamestatephase == enumGameStatePhase.GSP_Begin)
+		if (gamestatephase == enumGameStatePhase.Enter)
 		{
 			ClearBlock();
 		}

@@ -234,4 +234,10 @@ public enum SettingCfgEnum
     LueDuoTongBiShangXianCanShu,
     LueDuoTongBiShangXianJiShu,
     LueDuoTongBiBeiLv,
+    FestRate,
+    FestRevengeAddValue,
+    FestWinValue,
+    GoldToToken,
+    LoseFestValue,
+    StealGoldRate,
 }

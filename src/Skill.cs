@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Random = UnityEngine.Random;
-using Config;
+using static Config;
 using SimpleAI;
 using SimpleAI.Steering;
 

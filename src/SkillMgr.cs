@@ -50,7 +50,7 @@ public class SkillMgr : MonoBehaviour
         }
         foreach (ISkill skill in skills)
         {
-            if (ISkill.SkillState.SS_Idle == skill.GetSkillState())
+            if (enumSkillState.ST_Idle == skill.GetSkillState())
             {
                 return skill;
             }

@@ -82,7 +82,7 @@ public class _P2PCurve
 				targetpos = mEndPos;
 			}
 		}
-		else if (mFixType == enumThrowOutFixType.TOFT_FixPos)
+		else if (mFixType == enumThrowOutFixType.TOFT_FixPoint)
 		{
 			targetpos = mEndPos;
 		}
@@ -137,7 +137,7 @@ public class _P2PCurve
 					targetpos = mEndPos;
 				}
 			}
-			else if (mFixType == enumThrowOutFixType.TOFT_FixPos)
+			else if (mFixType == enumThrowOutFixType.TOFT_FixPoint)
 			{
 				targetpos = mEndPos;
 			}

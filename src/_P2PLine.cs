@@ -97,7 +97,7 @@ public class _P2PLine
 					targetpos = mEndPos;
 				}
 			}
-			else if (mFixType == enumThrowOutFixType.TOFT_FixPos)
+			else if (mFixType == enumThrowOutFixType.TOFT_FixPoint)
 			{
 				targetpos = mEndPos;
 			}

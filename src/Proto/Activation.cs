@@ -214,7 +214,7 @@ namespace Proto
 			/// <summary>
 			/// State is stored as an int; a missing key gives State value 0.
 			/// </summary>
-			public Proto.State state
+			public Proto.Activation.State state
 			{
 				set 
 				{ 
@@ -233,7 +233,7 @@ namespace Proto
 						_value = System.Convert.ToInt32(data);		
 					}
 					
-					return (Proto.State)_value; 
+					return (Proto.Activation.State)_value; 
 				}
 			}
 

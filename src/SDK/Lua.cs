@@ -88,7 +88,7 @@ namespace SDK {
         [DllImport ("luajit")]
         public static extern int lua_error (System.IntPtr L);
         [DllImport ("luajit")]
-        public static extern System.IntPtr lua_tolstring (System.IntPtr L, int idx, ref uint len);
+        public static extern System.IntPtr lua_tolstring (System.IntPtr L, int idx, ref UIntPtr len);
         [DllImport ("luajit")]
         public static extern int lua_toboolean (System.IntPtr L, int idx);
         [DllImport ("luajit")]
@@ -982,8 +982,23 @@ namespace SDK {
 			}
 		}
 
+		/// <summary>
+		/// Native code keeps only the function pointer, so the delegate is kept here for the life
+		/// of the process. An exception must not unwind through native frames: it comes back as
+		/// -1 with its text on top, and the native side raises that as a Lua error.
+		/// </summary>
+		static List<LuaCSFunction> cs_functions = new List<LuaCSFunction> ();
 		public static void lua_pushstdcallcfunction (System.IntPtr L, LuaCSFunction function) {
-			IntPtr fn = Marshal.GetFunctionPointerForDelegate (function);
+			LuaCSFunction guarded = (IntPtr l) => {
+				try {
+					return function (l);
+				} catch (Exception e) {
+					lua_pushstring (l, e.ToString ());
+					return -1;
+				}
+			};
+			cs_functions.Add (guarded);
+			IntPtr fn = Marshal.GetFunctionPointerForDelegate (guarded);
 			lua_pushstdcallcfunction (L, fn);
 		}
 		/// <summary>
@@ -1016,9 +1031,12 @@ namespace SDK {
 			lua_getfield (L, idx, Marshal.StringToHGlobalAnsi (k));
 		}
 		
+		/// <summary>
+		/// lua_error here would unwind through C# frames and abort the process; the exception
+		/// reaches Lua as an error through the callback guard in lua_pushstdcallcfunction.
+		/// </summary>
 		public static int luaL_error (IntPtr L, string fmt, params object[] values) {
-			lua_pushstring (L, sprintf (fmt, values));
-			return lua_error (L);
+			throw new Exception (sprintf (fmt, values));
 		}
 		
 		public static int luaL_newmetatable (IntPtr L, string tname) {
@@ -2078,13 +2096,14 @@ namespace SDK {
 		}
 
 		/// <summary>
-		/// A non-string, non-number value gives a null pointer, which PtrToStringAnsi turns into
-		/// null. The length from Lua is used, so embedded zero bytes are kept.
+		/// A non-string, non-number value gives a null pointer and so null (PtrToStringAnsi with a
+		/// length throws on it). The length from Lua is used, so embedded zero bytes are kept.
 		/// </summary>
 		public static string lua_tostring(IntPtr L, int idx)
 		{
-			uint strlen = 0;
-			return Marshal.PtrToStringAnsi(lua_tolstring(L, idx, ref strlen), (int)strlen);
+			UIntPtr strlen = UIntPtr.Zero;
+			IntPtr s = lua_tolstring(L, idx, ref strlen);
+			return s == IntPtr.Zero ? null : Marshal.PtrToStringAnsi(s, (int)strlen);
 		}
 
 		public static bool lua_istable(IntPtr L, int idx)

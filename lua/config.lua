@@ -1,0 +1,21 @@
+-- The game's config data, served by g_get_config / g_get_id_list / g_get_text (main.lua).
+-- Each table is keyed by the name C# asks for (Config.*.cs) and holds records by id; a record's
+-- fields are named as the Config classes read them. text[key][lang] holds the strings.
+-- Records are here only for what a job reaches.
+return {
+    -- Read by GlobleParam.Start, added on the first game state. The values are placeholders.
+    Setting = {
+        [26] = { Id = 26, Key = "MoJinXiaoWeiBonus", Value = 0 },
+        [91] = { Id = 91, Key = "CiKeBonus", Value = 0 },
+        [92] = { Id = 92, Key = "HeroTowerBonus", Value = 0 },
+        [107] = { Id = 107, Key = "ArVariable", Value = 0 },
+        [108] = { Id = 108, Key = "ArLvVariable", Value = 0 },
+        [109] = { Id = 109, Key = "MrVariable", Value = 0 },
+        [110] = { Id = 110, Key = "MrLvVariable", Value = 0 },
+        [111] = { Id = 111, Key = "BpVariable", Value = 0 },
+        [112] = { Id = 112, Key = "BpLvVariable", Value = 0 },
+        [113] = { Id = 113, Key = "CrtVariable", Value = 0 },
+        [114] = { Id = 114, Key = "CrtLvVariable", Value = 0 },
+    },
+    text = {},
+}

@@ -1,0 +1,103 @@
+-- The game's script layer in its plainest working form: the globals C# calls (SDKMain.Call).
+-- C# is reached through Unity.Call (objects and static wrappers) and Dradetix.Call (handlers).
+local ffi = require("ffi")
+local config = require("config")
+
+-- Listeners by event name; g_event_trigger hands each event to them in the order they came.
+local listeners = {}
+
+function g_event_listen(name, fn)
+    listeners[name] = listeners[name] or {}
+    table.insert(listeners[name], fn)
+end
+
+function g_event_trigger(name, ...)
+    for _, fn in ipairs(listeners[name] or {}) do
+        fn(...)
+    end
+end
+
+-- Calls queued for Unity.Flush: each entry is {tag, object, method, arguments...}.
+g_from_lua_array = {}
+
+function __init__()
+    g_event_trigger("script.init")
+end
+
+function __update__()
+    Unity.Flush()
+    g_event_trigger("script.update")
+end
+
+-- An entity's StructProperty (src/StructProperty.cs: 54 four-byte fields, then 8 bools), zeroed
+-- and kept for the life of the state; C# gets its address.
+local entities = {}
+
+function g_entity_malloc()
+    local p = ffi.new("uint8_t[224]")
+    entities[#entities + 1] = p
+    return tonumber(ffi.cast("intptr_t", p))
+end
+
+-- A record of the named table, or of any table when none is named.
+function g_get_config(id, name)
+    if name ~= nil then
+        return config[name] and config[name][id]
+    end
+    for _, t in pairs(config) do
+        if t[id] ~= nil then
+            return t[id]
+        end
+    end
+end
+
+function g_get_id_list(name)
+    local ids = {}
+    for id in pairs(config[name] or {}) do
+        ids[#ids + 1] = id
+    end
+    table.sort(ids)
+    return ids
+end
+
+function g_get_text(lang, key)
+    return config.text[key] and config.text[key][lang]
+end
+
+function g_unity_load_from_cs(name, cls)
+    return Unity.Call(Resources, "Load", name, cls)
+end
+
+function g_unity_post_load(obj)
+end
+
+-- Answers to the queries C# makes through g_execute; a run's script may set them.
+g_query_answers = { zan_cfgid = {}, pve_id = 0 }
+
+local executes = {
+    ["on.friend.query.zan.cfgid"] = function(camp) return g_query_answers.zan_cfgid[camp] end,
+    ["on.pve.query.id"] = function() return g_query_answers.pve_id end,
+}
+
+function g_execute(name, ...)
+    return executes[name](...)
+end
+
+function g_play_music(name)
+    Dradetix.Call("Method.PlayMusic", { name = name })
+end
+
+function g_play_effect(name)
+    Dradetix.Call("Method.PlayAudFx", { name = name })
+end
+
+-- UI objects the script keeps by name; C# tells when one is destroyed.
+g_ui_cache = {}
+
+function g_unity_uncache(ui)
+    g_ui_cache[ui] = nil
+end
+
+-- With SDKMain.gui_flag set the script draws C#'s message; the stand-in has nothing to draw on.
+function g_unity_ongui(msg)
+end

@@ -1,0 +1,41 @@
+/// <summary>
+/// Buff effect types of the skill table; BuffEffect.GetBuffEffectPtr builds the class of each.
+/// A type not listed here is run by the script (BE_Lua).
+/// </summary>
+public enum enumSkillEffectType
+{
+    SET_HPAdd = 1,
+    SET_HPAddPercent,
+    SET_HPAddCeil,
+    SET_HPAddCeilPercent,
+    SET_MsAddPercent,
+    SET_AsAddPercent,
+    SET_ApAdd,
+    SET_ApAddPercent,
+    SET_ApMulti,
+    SET_DamageFree,
+    SET_Crit,
+    SET_CritMulti,
+    SET_DisableMove,
+    SET_DisableAttack,
+    SET_DisableSkill,
+    SET_UnAttackable,
+    SET_SuckHurt,
+    SET_SuckBlood,
+    SET_RecoverSpeed,
+    SET_Hurt,
+    SET_ReduceEnergy,
+    SET_RecoverEnergy,
+    SET_ReduceMoveSpeed,
+    SET_Taunt,
+    SET_AdFabs,
+    SET_AdPercent,
+    SET_ApFabs,
+    SET_ApPercent,
+    SET_Dp,
+    SET_Ar,
+    SET_Mr,
+    SET_Crt,
+    SET_AdImmune,
+    SET_ApImmune,
+}
