@@ -31,6 +31,11 @@ public static class GameScene
         GameObject root = new GameObject("GameRoot");
         root.AddComponent<SDKMain>();
         root.AddComponent<IClt2Srv>();
+        // The scene's anchors exist before Game's managers wake (BuildingMgr finds its anchor).
+        GameObject scene = Child(root, "Scene");
+        Child(scene, "AnchorActors");
+        Child(scene, "AnchorBuildings");
+        Child(scene, "AnchorMiscs");
         Child(root, "Game").AddComponent<Game>();
 
         // Inactive until its fields are set, as a loaded scene sets them before Awake.
@@ -41,10 +46,6 @@ public static class GameScene
         a.mAudioEffect = Child(audio, "Effect").AddComponent<AudioSource>();
         audio.SetActive(true);
 
-        GameObject scene = Child(root, "Scene");
-        Child(scene, "AnchorActors");
-        Child(scene, "AnchorBuildings");
-        Child(scene, "AnchorMiscs");
         GameObject grid = Child(Child(scene, "PathFinding_Scene"), "Grid");
         PathGridComponent pathGrid = grid.AddComponent<PathGridComponent>();
         pathGrid.m_numberOfRows = Scene.mnMaxRow;

@@ -17,5 +17,20 @@ return {
         [113] = { Id = 113, Key = "CrtVariable", Value = 0 },
         [114] = { Id = 114, Key = "CrtLvVariable", Value = 0 },
     },
-    text = {},
+    -- Town buildings: id = type * 1000 + level (BuildingMgr); Resource is the model's path (All).
+    Building = {
+        [100104001] = { Id = 100104001, Level = 1, Resource = "Building/BuilderHut/BuilderHut1", GrassSize = 2, BaseSize = 2 },
+        [100107001] = { Id = 100107001, Level = 1, Resource = "Building/GoldProducer/GoldProducer1", GrassSize = 3, BaseSize = 3 },
+        [100109001] = { Id = 100109001, Level = 1, Resource = "Building/TownHall/TownHall1", GrassSize = 4, BaseSize = 4 },
+        [100115001] = { Id = 100115001, Level = 1, Resource = "Building/Wall/Wall1", GrassSize = 1, BaseSize = 1 },
+        [100116001] = { Id = 100116001, Level = 1, Resource = "Building/ArcherTower/ArcherTower1", GrassSize = 3, BaseSize = 3, AttackDistance = 25600 },
+    },
+    -- The builder hut's worker (ActorMgr.CreateServant): move speed, and its model's path (All).
+    NpcServant = {
+        [100202001] = { Id = 100202001, Sp = 1000, Resource = "Actor/GRen/GRen1" },
+    },
+    text = {
+        Shijian_miao = { CN = "s" },
+        Shijian_fenzhong = { CN = "m" },
+    },
 }

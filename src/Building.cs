@@ -352,6 +352,7 @@ public class Building : Entity {
         // A freshly created building starts selected and being dragged. The drag is ended right
         // away only if its spot is valid; otherwise the player is left to move it.
         if (CurrentState == Building.BdState.Creating) {
+            gameObject.AddComponent<ConfirmCreateBuilding>();
             gameObject.GetComponent<SelectBuilding>().SetSelected(true);
             gameObject.GetComponent<DragBuilding>().BeginDrag();
             bool canBuild = CanSetGrid(GetTempGrid());

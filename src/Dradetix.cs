@@ -926,7 +926,7 @@ public class Dradetix{
 	private object CreateBuilding(Dictionary<object, object> data) {
 		Method.CreateBuilding methodBuilding = new Method.CreateBuilding(data);
 		
-		BProperty property = new BProperty();
+		BProperty property = NewBuildingProperty(methodBuilding.id);
 		
 		// 服务器传过来的state，是BuildingState类型，这里要转到Building.BdState中
 		Proto.Building.State serverState = (Proto.Building.State)methodBuilding.state;
@@ -959,6 +959,16 @@ public class Dradetix{
 		return null;
 	}
 
+	// The config id names the model (All) and the level; its Building record gives the footprint.
+	private BProperty NewBuildingProperty(int cfgId) {
+		BProperty property = new BProperty();
+		property.mnResId = cfgId;
+		property.mnLevel = BuildingMgr.GetBuildingLevelByCfgid(cfgId);
+		property.grassSize = Config.Building[cfgId].GrassSize;
+		property.baseSize = Config.Building[cfgId].BaseSize;
+		return property;
+	}
+
 	// 创建临时建筑
 	private object CreateTmpBuilding(Dictionary<object, object> data) {
 		Method.CreateTmpBuilding method = new Method.CreateTmpBuilding(data);
@@ -967,14 +977,15 @@ public class Dradetix{
 		if (cfgId == 0) {
 			return null;
 		}
-		BProperty property = new BProperty();
+		BProperty property = NewBuildingProperty(cfgId);
 		BuildingType buildingType = BuildingMgr.GetBuildingTypeByCfgid(cfgId);
 		Building building = BuildingMgr.msInst.CreateBuilding(BuildingMgr.msInst.GetCurrentCamp(),
 			(uint)method.gid, buildingType, property, Building.BdState.Creating);
 		// A packed position of 0 means no position, and the building is left at its default grid.
+		// Only the temporary grid is set: the cells are taken once the place is confirmed.
 		if (method.position != 0) {
 			Vector2 grid = BuildingMgr.GetBuildingGridPosByIntPos(method.position);
-			building.SetGrid(grid);
+			building.TempSetGrid(grid);
 		}
 		// The script gets the gid back to refer to the temporary building.
 		return method.gid;

@@ -11,7 +11,7 @@ public abstract class IRes
     private GameEventCallBack mpOnUpdate;       //帧更新回调
     private int mnResId;                        //资源ID
     protected ResType mResType;                 //资源类型
-    private UInt32 mnRefCount;                  //资源引用计数
+    private int mnRefCount;                     //资源引用计数
     protected UnityEngine.Object mAsset;        //缓存资源
     protected UnityEngine.Texture mTexture2D;   //贴图缓存
     private ResState mResState;                 //资源状态
@@ -74,8 +74,7 @@ public abstract class IRes
     /// </summary>
     private void DecreRef()
     {
-        // The count is unsigned. Releasing with a count of 0 wraps it to the maximum value, so the
-        // <= 0 check only fires when the count is exactly zero.
+        // A release with no instance made (count 0) also drops the resource from the cache.
         this.mnRefCount--;
         if (this.mnRefCount <= 0)
         {

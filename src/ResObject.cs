@@ -35,9 +35,9 @@ public abstract class ResObject : MonoBehaviour
         // so it keeps polling.
         if (this.mResGO == null && this.mRes != null && this.mRes.IsLoadCompleted())
         {
-            // RS_Out means the cache has dropped this resource. A ready resource in that state is
-            // instantiated, while one in any other state is reloaded.
-            if (this.mRes.GetResState() == ResState.RS_Out)
+            // RS_In means the cache still holds this resource, and a ready one is instantiated;
+            // one the cache has dropped (RS_Out) is reloaded.
+            if (this.mRes.GetResState() == ResState.RS_In)
             {
                 if (this.mRes.GetResType() == ResType.RT_Asset)
                 {
