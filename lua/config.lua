@@ -24,6 +24,8 @@ return {
         [100109001] = { Id = 100109001, Level = 1, Resource = "Building/TownHall/TownHall1", GrassSize = 4, BaseSize = 4 },
         [100115001] = { Id = 100115001, Level = 1, Resource = "Building/Wall/Wall1", GrassSize = 1, BaseSize = 1 },
         [100116001] = { Id = 100116001, Level = 1, Resource = "Building/ArcherTower/ArcherTower1", GrassSize = 3, BaseSize = 3, AttackDistance = 25600 },
+        [100114001] = { Id = 100114001, Level = 1, Resource = "Building/SpellFactory/SpellFactory1", GrassSize = 3, BaseSize = 3 },
+        [100124001] = { Id = 100124001, Level = 1, Resource = "Building/SpellTrap/SpellTrap1", GrassSize = 1, BaseSize = 0 },
     },
     -- The builder hut's worker (ActorMgr.CreateServant): move speed, and its model's path (All).
     NpcServant = {
