@@ -19,13 +19,13 @@ return {
     },
     -- Town buildings: id = type * 1000 + level (BuildingMgr); Resource is the model's path (All).
     Building = {
-        [100104001] = { Id = 100104001, Level = 1, Resource = "Building/BuilderHut/BuilderHut1", GrassSize = 2, BaseSize = 2 },
-        [100107001] = { Id = 100107001, Level = 1, Resource = "Building/GoldProducer/GoldProducer1", GrassSize = 3, BaseSize = 3 },
-        [100109001] = { Id = 100109001, Level = 1, Resource = "Building/TownHall/TownHall1", GrassSize = 4, BaseSize = 4 },
-        [100115001] = { Id = 100115001, Level = 1, Resource = "Building/Wall/Wall1", GrassSize = 1, BaseSize = 1 },
-        [100116001] = { Id = 100116001, Level = 1, Resource = "Building/ArcherTower/ArcherTower1", GrassSize = 3, BaseSize = 3, AttackDistance = 25600 },
-        [100114001] = { Id = 100114001, Level = 1, Resource = "Building/SpellFactory/SpellFactory1", GrassSize = 3, BaseSize = 3 },
-        [100124001] = { Id = 100124001, Level = 1, Resource = "Building/SpellTrap/SpellTrap1", GrassSize = 1, BaseSize = 0 },
+        [100104001] = { Id = 100104001, Resource = "Building/BuilderHut/BuilderHut1", GrassSize = 2, BaseSize = 2 },
+        [100107001] = { Id = 100107001, Resource = "Building/GoldProducer/GoldProducer1", GrassSize = 3, BaseSize = 3 },
+        [100109001] = { Id = 100109001, Resource = "Building/TownHall/TownHall1", GrassSize = 4, BaseSize = 4 },
+        [100115001] = { Id = 100115001, Resource = "Building/Wall/Wall1", GrassSize = 1, BaseSize = 1 },
+        [100116001] = { Id = 100116001, Resource = "Building/ArcherTower/ArcherTower1", GrassSize = 3, BaseSize = 3, AttackDistance = 25600 },
+        [100114001] = { Id = 100114001, Resource = "Building/SpellFactory/SpellFactory1", GrassSize = 3, BaseSize = 3 },
+        [100124001] = { Id = 100124001, Resource = "Building/SpellTrap/SpellTrap1", GrassSize = 1, BaseSize = 0 },
     },
     -- The builder hut's worker (ActorMgr.CreateServant): move speed, and its model's path (All).
     NpcServant = {
