@@ -30,6 +30,11 @@ public class IClt2Srv : MonoBehaviour
     public int serverId = 2;
 
     /// <summary>
+    /// The game server's connection, opened in Start to the address in the "GameServer" setting.
+    /// </summary>
+    public IConnect conn;
+
+    /// <summary>
     /// RequestRecruitHero sends the member name itself as the currency string, so renaming a member
     /// changes what goes over the wire.
     /// </summary>
@@ -49,12 +54,29 @@ public class IClt2Srv : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Connect is empty, so nothing is set up here before requests are sent.
         Connect();
+    } // unity function
+
+    /// <summary>
+    /// Ticks the connection and hands each received message to SDKMain's handlers.
+    /// </summary>
+    void Update()
+    {
+        ConnectManager.Instance.Tick();
+        byte[] buf;
+        int offset, size;
+        while (conn.Recv(out buf, out offset, out size))
+        {
+            SDKMain.msInst.OnRecvMsg(buf, offset, size);
+        }
     } // unity function
 
     void Connect()
     {
+        Dictionary<string, object> cfg = new Dictionary<string, object>();
+        cfg["uri"] = PlayerPrefs.GetString("GameServer", "tcp://127.0.0.1:8300");
+        cfg["version"] = (double)SDKMain.msInst.version;
+        conn = ConnectManager.Instance.Open(cfg);
     } // Connect
 
     /// <summary>

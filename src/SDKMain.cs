@@ -4,6 +4,7 @@ using System.Collections.Generic;
 
 using SDK;
 using anysdk;
+using LitJson;
 
 
 public class SDKMain : MonoBehaviour
@@ -493,6 +494,13 @@ public class SDKMain : MonoBehaviour
     }
 
     /// <summary>
+    /// Server message handlers by message id, and the sent requests by seq.
+    /// </summary>
+    Dictionary<String, Action<Dictionary<object, object>>> handlers = new Dictionary<String, Action<Dictionary<object, object>>>();
+    Dictionary<double, Dictionary<String, Dictionary<object, object>>> sessions = new Dictionary<double, Dictionary<String, Dictionary<object, object>>>();
+    double last_seq = 0;
+
+    /// <summary>
     /// 这是自己的实现.
     /// </summary>
     /// <param name="msg_id">Message identifier.</param>
@@ -500,6 +508,12 @@ public class SDKMain : MonoBehaviour
     /// <param name="moreCb">更多回调</param>
     public void RegisterHandler(String msg_id, Action<Dictionary<object, object>> handler, bool moreCb = false)
     {
+        Action<Dictionary<object, object>> h;
+        if (moreCb && handlers.TryGetValue(msg_id, out h))
+        {
+            handler = h + handler;
+        }
+        handlers[msg_id] = handler;
     }
 
     /// <summary>
@@ -509,6 +523,11 @@ public class SDKMain : MonoBehaviour
     /// <param name="handler">Handler.</param>
     public void DeleteHandler(String msg_id, Action<Dictionary<object, object>> handler)
     {
+        Action<Dictionary<object, object>> h;
+        if (handlers.TryGetValue(msg_id, out h))
+        {
+            handlers[msg_id] = h - handler;
+        }
     }
 
     public object SetRepeat(double time, Action<object> a, object o)
@@ -522,16 +541,70 @@ public class SDKMain : MonoBehaviour
 
     public Dictionary<String, Dictionary<object, object>> GetSession(double seq)
     {
-        return null;
+        Dictionary<String, Dictionary<object, object>> session;
+        sessions.TryGetValue(seq, out session);
+        return session;
     }
 
+    /// <summary>
+    /// Keeps the request's data under its id and gives it the next seq, which the reply echoes.
+    /// </summary>
     public double CreateSession(Dictionary<object, object> o, String msg_id)
     {
-        return 0;
+        Dictionary<String, Dictionary<object, object>> session = new Dictionary<String, Dictionary<object, object>>();
+        session[msg_id] = o;
+        sessions[++last_seq] = session;
+        return last_seq;
     }
 
+    /// <summary>
+    /// Sends an encoded message on the server connection; refused until its handshake is done.
+    /// </summary>
     public void SendMsg(String msg_id, byte[] data)
     {
+        IClt2Srv.msInst.conn.Send(data, 0, data.Length);
+    }
+
+    /// <summary>
+    /// A received frame {t, d}: d goes to the handlers registered for t.
+    /// </summary>
+    public void OnRecvMsg(byte[] buf, int offset, int size)
+    {
+        JsonData msg = JsonMapper.ToObject(System.Text.Encoding.UTF8.GetString(buf, offset, size));
+        Action<Dictionary<object, object>> h;
+        if (handlers.TryGetValue((string)msg["t"], out h) && h != null)
+        {
+            h(FromJson(msg["d"]) as Dictionary<object, object>);
+        }
+    }
+
+    /// <summary>
+    /// JSON objects become dictionaries, as the sent d was (lists in d are keyed 1..n).
+    /// </summary>
+    static object FromJson(JsonData j)
+    {
+        if (j == null)
+        {
+            return null;
+        }
+        if (j.IsObject)
+        {
+            Dictionary<object, object> t = new Dictionary<object, object>();
+            foreach (string k in j.Keys)
+            {
+                t[k] = FromJson(j[k]);
+            }
+            return t;
+        }
+        if (j.IsString)
+        {
+            return (string)j;
+        }
+        if (j.IsBoolean)
+        {
+            return (bool)j;
+        }
+        return j.IsDouble ? (double)j : j.IsLong ? (long)j : (int)j;
     }
 
     public object SetTimer(double time, Action<object> a, object o)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SDK;
 using UnityEngine;
+using LitJson;
 
 namespace Proto
 {
@@ -67,8 +68,20 @@ namespace Proto
             }
         }
 
+        /// <summary>
+        /// Gives the message the next seq and sends it to the server as the JSON {t, d}.
+        /// </summary>
         public void send()
         {
+            if (d == null)
+            {
+                d = new Dictionary<object, object>();
+            }
+            seq = SDKMain.msInst.CreateSession(d, t);
+            Dictionary<string, object> msg = new Dictionary<string, object>();
+            msg["t"] = t;
+            msg["d"] = d;
+            SDKMain.msInst.SendMsg(t, System.Text.Encoding.UTF8.GetBytes(JsonMapper.ToJson(msg)));
         }
 
         public Dictionary<string, Dictionary<object, object>> session

@@ -27,6 +27,7 @@ namespace SDK {
 			{ StaticType.SCREEN, typeof(Screen) },
 			{ StaticType.LAYERMASK, typeof(LayerMask) },
 			{ StaticType.MATERIAL, typeof(Material) },
+			{ StaticType.CLIENT, typeof(IClt2Srv) },
 		};
 
 		/// <summary>
@@ -251,7 +252,8 @@ namespace SDK {
 
 		/// <summary>
 		/// Whether the value at idx can be passed as a t: tables as vectors, colours, rects,
-		/// vector arrays, textures, tween hashes and dictionaries; strings as enums and type names.
+		/// vector arrays, textures, tween hashes and dictionaries; strings as enums and type names;
+		/// functions as one-argument callbacks.
 		/// </summary>
 		static bool lua_fitparam (IntPtr L, int idx, Type t) {
 			if (t == typeof(object))
@@ -270,7 +272,7 @@ namespace SDK {
 					|| t == typeof(Rect) || t == typeof(Vector3[]) || t == typeof(Texture2D) || t == typeof(Hashtable)
 					|| t == typeof(Dictionary<object, object>) || t == typeof(LuaTable);
 			case LUA_TFUNCTION:
-				return t == typeof(LuaFunction);
+				return t == typeof(LuaFunction) || t.IsGenericType && t.GetGenericTypeDefinition () == typeof(Action<>);
 			case LUA_TLIGHTUSERDATA:
 				return t.IsInstanceOfType (lua_touserdata (L, idx));
 			default:
@@ -314,8 +316,17 @@ namespace SDK {
 				return lua_todict (L, idx);
 			if (t == typeof(Hashtable))
 				return (lua_toarg (L, idx) as LuaTable).ToHashTable ();
+			if (t.IsGenericType && t.GetGenericTypeDefinition () == typeof(Action<>))
+				return typeof(Lua).GetMethod ("ToAction", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod (t.GetGenericArguments ()).Invoke (null, new object[] { lua_toarg (L, idx) });
 			object o = lua_toarg (L, idx);
 			return lua_type (L, idx) == LUA_TNUMBER && t != typeof(object) ? Convert.ChangeType (o, t) : o;
+		}
+
+		/// <summary>
+		/// A script function passed where C# takes a one-argument callback.
+		/// </summary>
+		static Action<T> ToAction<T> (LuaFunction f) {
+			return a => f.Invoke (a);
 		}
 
 		/// <summary>
