@@ -23,11 +23,11 @@ namespace SDK {
 			{ StaticType.DIRECTORY, typeof(System.IO.Directory) },
 			{ StaticType.TEXTURE, typeof(Texture2D) },
 			{ StaticType.SPRITE, typeof(Sprite) },
+			{ StaticType.NETWORK, typeof(IClt2Srv) },
 			{ StaticType.PLANE, typeof(Plane) },
 			{ StaticType.SCREEN, typeof(Screen) },
 			{ StaticType.LAYERMASK, typeof(LayerMask) },
 			{ StaticType.MATERIAL, typeof(Material) },
-			{ StaticType.CLIENT, typeof(IClt2Srv) },
 		};
 
 		/// <summary>

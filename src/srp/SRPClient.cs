@@ -4,6 +4,7 @@ using Org.BouncyCastle.Crypto.Agreement.Srp;
 using Org.BouncyCastle.Crypto.Digests;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Utilities.Encoders;
 
 namespace srp
 {
@@ -26,7 +27,7 @@ namespace srp
         /// </summary>
         public string GetRandom()
         {
-            return new BigInteger(1, SecureRandom.GetNextBytes(random, 32)).ToString(16);
+            return Hex.ToHexString(SecureRandom.GetNextBytes(random, 32));
         }
 
         public void setI(string I) { this.I = Encoding.UTF8.GetBytes(I); }
@@ -36,7 +37,7 @@ namespace srp
         /// </summary>
         public string Calc_x(string s, string p)
         {
-            x = Srp6Utilities.CalculateX(digest, N, new BigInteger(s, 16).ToByteArrayUnsigned(), I, Encoding.UTF8.GetBytes(p));
+            x = Srp6Utilities.CalculateX(digest, N, Hex.Decode(s), I, Encoding.UTF8.GetBytes(p));
             return x.ToString(16);
         }
 
