@@ -39,6 +39,7 @@ public static class GameScene
         Audio a = audio.AddComponent<Audio>();
         a.mAudioMusic = Child(audio, "Music").AddComponent<AudioSource>();
         a.mAudioEffect = Child(audio, "Effect").AddComponent<AudioSource>();
+        audio.AddComponent<AudioControl>();
         audio.SetActive(true);
 
         GameObject scene = Child(root, "Scene");

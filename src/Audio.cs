@@ -33,7 +33,6 @@ public class Audio : MonoBehaviour
 		}
 		else
 		{
-			// Mute acts only on AC_Music, so this call leaves effects unmuted.
 			Mute(AudioCtg.AC_AdEfx);
 		}
 
@@ -72,6 +71,10 @@ public class Audio : MonoBehaviour
 		{
 			mbMusicOn = false;
 			mAudioMusic.Pause();
+		}
+		else
+		{
+			mAudioEffect.mute = true;
 		}
 	}
 

@@ -95,6 +95,7 @@ public class AudioControl: MonoBehaviour
 	void Start()
 	{
 		initIntervaleTime();
+		Events.msInst.AddEventListener(enumGameEvent.GE_Audio, AudioOperation);
 	}
 
 	void OnDestroy()

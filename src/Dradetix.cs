@@ -122,6 +122,11 @@ public class Dradetix{
 		SDKMain.msInst.RegisterMethod(MsgID.Method.ClearScene, ClearScene);
 		// 加载UI
 		SDKMain.msInst.RegisterMethod(MsgID.Method.LoadUI, LoadUI);
+		SDKMain.msInst.RegisterMethod(MsgID.Method.ShowUI, ShowUI);
+		SDKMain.msInst.RegisterMethod(MsgID.Method.HideUI, HideUI);
+		SDKMain.msInst.RegisterMethod(MsgID.Method.CloseWin, CloseWin);
+		SDKMain.msInst.RegisterMethod(MsgID.Method.NotifyBaseInfo, NotifyBaseInfo);
+		SDKMain.msInst.RegisterMethod(MsgID.Method.GoTask, GoTask);
 
 		// 设置游戏状态
 		SDKMain.msInst.RegisterMethod(MsgID.Method.SetGameState, SetGameState);

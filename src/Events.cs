@@ -26,7 +26,11 @@ public class Events : MonoBehaviour
 
     public int Clear()
     {
-        
+        // A reload clears again through the list the old instance registered in.
+        if (mGameEventListeners == null)
+        {
+            return 0;
+        }
         for (int i = 0; i < mGameEventListeners.Length; ++i)
         {
             mGameEventListeners[i].Clear();

@@ -511,13 +511,31 @@ public class SDKMain : MonoBehaviour
     {
     }
 
+    /// <summary>
+    /// Calls a(o) every time seconds through one of Timer's repeating units, which is the id.
+    /// </summary>
     public object SetRepeat(double time, Action<object> a, object o)
     {
-        return null;
+        TUnit unit;
+        Timer.msInst.GetTimer(out unit);
+        unit.Init(() => a(o), (float)time, (float)time);
+        unit.Resume();
+        return unit;
     }
 
+    /// <summary>
+    /// Stops a repeat or drops a timer that has not fired yet.
+    /// </summary>
     public void RemoveTimer(object timer_id)
     {
+        if (timer_id is TUnit)
+        {
+            (timer_id as TUnit).Die();
+        }
+        else
+        {
+            Timer.msInst.RmCallBack(timer_id as GameTimerCallBack);
+        }
     }
 
     public Dictionary<String, Dictionary<object, object>> GetSession(double seq)
@@ -534,9 +552,14 @@ public class SDKMain : MonoBehaviour
     {
     }
 
+    /// <summary>
+    /// Calls a(o) once, time seconds from now, through Timer; the callback is the id.
+    /// </summary>
     public object SetTimer(double time, Action<object> a, object o)
     {
-        return null;
+        GameTimerCallBack cb = () => a(o);
+        Timer.msInst.CallBack(cb, (float)time);
+        return cb;
     }
 
     /// <summary>

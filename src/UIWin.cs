@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System;
 
 /// <summary>
-/// Base for windows; Close and Open do nothing unless a subclass overrides them.
+/// Base for windows; Close destroys the window and forgets it in UIManager's cache, so the next
+/// load makes it anew. Open does nothing unless a subclass overrides it.
 /// </summary>
 public class UIWin : MonoBehaviour {
     
     public virtual void Close()
     {
-
+        UIManager.dicExsitObj.Remove(gameObject.name);
+        Destroy(gameObject);
     }
     public virtual GameObject Open(string resName,GameObject parent = null,Action<GameObject> callback = null)
     {

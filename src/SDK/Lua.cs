@@ -217,6 +217,9 @@ namespace SDK {
         public abstract class LuaObject
         {
             public int Ref { get; set; }
+            // The state's generation when the reference was taken; once lua_UnityClear has run the
+            // state is closed, and the reference is not given back to it.
+            protected readonly int generation = lua_generation;
             protected LuaObject() { }
         }
         /// <summary>
@@ -292,7 +295,8 @@ namespace SDK {
             ~LuaFunction()
             {
                 lock (lua_outer_lock) {
-                    luaL_unref(L, LUA_REGISTRYINDEX, Ref);
+                    if (generation == lua_generation)
+                        luaL_unref(L, LUA_REGISTRYINDEX, Ref);
                 }
             }
         }
@@ -354,7 +358,8 @@ namespace SDK {
             }
             ~LuaTable() {
                 lock (lua_outer_lock) {
-                    luaL_unref(L, LUA_REGISTRYINDEX, Ref);
+                    if (generation == lua_generation)
+                        luaL_unref(L, LUA_REGISTRYINDEX, Ref);
                 }
             }
             /// <summary>

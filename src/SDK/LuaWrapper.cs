@@ -10,6 +10,7 @@ namespace SDK {
 		/// <summary>
 		/// The types that static wrappers stand for: a call goes to the type's static members, and
 		/// "New" to its constructors. Wrappers not listed here have no type on this platform.
+		/// Client is the game client, SDKMain: Unity.Call(Client, "msInst") gives its instance.
 		/// </summary>
 		static Dictionary<StaticType, Type> static_types = new Dictionary<StaticType, Type> {
 			{ StaticType.GAMEOBJECT, typeof(GameObject) },
@@ -27,17 +28,22 @@ namespace SDK {
 			{ StaticType.SCREEN, typeof(Screen) },
 			{ StaticType.LAYERMASK, typeof(LayerMask) },
 			{ StaticType.MATERIAL, typeof(Material) },
+			{ StaticType.CLIENT, typeof(SDKMain) },
 		};
+
+		static int lua_generation;
 
 		/// <summary>
 		/// Runs every clear handler, then forgets every handle, so nothing handed to the state
-		/// about to be closed stays in the maps. The handlers stay registered for the next state.
+		/// about to be closed stays in the maps, and starts a new generation, so references into
+		/// that state are not given back to it. The handlers stay registered for the next state.
 		/// </summary>
 		public static int lua_UnityClear (IntPtr L) {
 			for (int i = 0; i < delegate_clear_list.Count; ++i)
 				delegate_clear_list [i] ();
 			map.Clear ();
 			revers_map.Clear ();
+			++lua_generation;
 			return 0;
 		}
 
@@ -251,7 +257,8 @@ namespace SDK {
 
 		/// <summary>
 		/// Whether the value at idx can be passed as a t: tables as vectors, colours, rects,
-		/// vector arrays, textures, tween hashes and dictionaries; strings as enums and type names.
+		/// vector arrays, textures, tween hashes and dictionaries; strings as enums and type names;
+		/// functions as callbacks (SDKMain's timers).
 		/// </summary>
 		static bool lua_fitparam (IntPtr L, int idx, Type t) {
 			if (t == typeof(object))
@@ -270,7 +277,7 @@ namespace SDK {
 					|| t == typeof(Rect) || t == typeof(Vector3[]) || t == typeof(Texture2D) || t == typeof(Hashtable)
 					|| t == typeof(Dictionary<object, object>) || t == typeof(LuaTable);
 			case LUA_TFUNCTION:
-				return t == typeof(LuaFunction);
+				return t == typeof(LuaFunction) || t == typeof(Action<object>);
 			case LUA_TLIGHTUSERDATA:
 				return t.IsInstanceOfType (lua_touserdata (L, idx));
 			default:
@@ -312,6 +319,10 @@ namespace SDK {
 				return lua_totexture2d (L, idx);
 			if (t == typeof(Dictionary<object, object>))
 				return lua_todict (L, idx);
+			if (t == typeof(Action<object>)) {
+				LuaFunction f = lua_toarg (L, idx) as LuaFunction;
+				return (Action<object>)(o => f.Invoke (o));
+			}
 			if (t == typeof(Hashtable))
 				return (lua_toarg (L, idx) as LuaTable).ToHashTable ();
 			object o = lua_toarg (L, idx);

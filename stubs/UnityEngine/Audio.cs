@@ -6,20 +6,24 @@ namespace UnityEngine
         internal AudioClip() { }
     }
 
-    // Records what it was told to play: the clip, whether it is playing, and whether it is muted.
+    // Records what it was told to play: the clip, whether it is playing, and whether it is muted. A
+    // disabled source is silent and starts nothing; enabled again, it plays on (as with play-on-awake).
     public class AudioSource : Behaviour
     {
+        bool m_playing;
+
         public AudioClip clip { get; set; }
         public bool mute { get; set; }
-        public bool isPlaying { get; private set; }
+        public bool isPlaying => m_playing && enabled;
 
-        public void Play() => isPlaying = clip != null;
-        public void Pause() => isPlaying = false;
+        public void Play() => m_playing = clip != null && enabled;
+        public void Pause() => m_playing = false;
 
         // A one-shot plays over the source without replacing its clip.
         public void PlayOneShot(AudioClip clip)
         {
             if (clip == null) Debug.LogError("PlayOneShot was called with a null AudioClip.");
+            else m_playing |= enabled;
         }
     }
 }

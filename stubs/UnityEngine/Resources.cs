@@ -22,6 +22,9 @@ namespace UnityEngine
     ///   Base                   a child node
     ///   Anchor/Top             nested nodes, parents made as needed
     ///   ProgressBar : UISlider a node with components
+    ///   : MessageUI.ItemTemplate = Grid/Item
+    ///                          a reference: that field of the node's component set to the node at
+    ///                          the path below the root (its GameObject, or its component of the field's type)
     /// Prefab assets are not in the scene: their components get no messages; Instantiate copies them into it.
     /// </summary>
     public static class Resources
@@ -87,6 +90,9 @@ namespace UnityEngine
                     {
                         string line = raw.Trim();
                         if (line.Length == 0 || line.StartsWith("#")) continue;
+                        int eq = line.IndexOf('=');
+                        string target = eq < 0 ? null : line.Substring(eq + 1).Trim();
+                        if (eq >= 0) line = line.Substring(0, eq).Trim();
                         int colon = line.IndexOf(':');
                         string nodePath = (colon < 0 ? line : line.Substring(0, colon)).Trim().Trim('/');
                         Transform node = root.transform;
@@ -97,6 +103,15 @@ namespace UnityEngine
                             node = child;
                         }
                         if (colon < 0) continue;
+                        if (target != null)
+                        {
+                            string[] spec = line.Substring(colon + 1).Trim().Split('.');
+                            Component owner = node.gameObject.GetComponent(EngineLoop.FindType(spec[0]));
+                            var field = owner.GetType().GetField(spec[1]);
+                            GameObject to = root.transform.Find(target).gameObject;
+                            field.SetValue(owner, field.FieldType == typeof(GameObject) ? to : (object)to.GetComponent(field.FieldType));
+                            continue;
+                        }
                         foreach (string typeName in line.Substring(colon + 1).Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
                         {
                             Type t = EngineLoop.FindType(typeName);

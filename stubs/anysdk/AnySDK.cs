@@ -1,77 +1,70 @@
 // Stand-in for the AnySDK plug-in (sign-in, billing, share, ads, push, social), written from the game's callers.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 // Nobody is signed in and nothing is paid: the services never call back by themselves. Each service
 // keeps the listener it is given (the object, and the name of the method its callbacks go to); a
 // callback is a string message for that method, in the form AnySDKUtil.stringToDictionary reads.
+// Deliver(message) is this stand-in's one addition: it hands a callback to the stored listener, as the
+// service does when something happens; only a test calls it.
 namespace anysdk
 {
-    public class AnySDKUser
+    public class AnySDKService
+    {
+        MonoBehaviour m_listener;
+        string m_method;
+
+        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
+
+        public void Deliver(string message)
+        {
+            if (m_listener != null)
+                m_listener.GetType().GetMethod(m_method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(m_listener, new object[] { message });
+        }
+    }
+
+    public class AnySDKUser : AnySDKService
     {
         static readonly AnySDKUser s_instance = new AnySDKUser();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKUser getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
-    public class AnySDKIAP
+    public class AnySDKIAP : AnySDKService
     {
         static readonly AnySDKIAP s_instance = new AnySDKIAP();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKIAP getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
-    public class AnySDKShare
+    public class AnySDKShare : AnySDKService
     {
         static readonly AnySDKShare s_instance = new AnySDKShare();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKShare getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
-    public class AnySDKAds
+    public class AnySDKAds : AnySDKService
     {
         static readonly AnySDKAds s_instance = new AnySDKAds();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKAds getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
-    public class AnySDKPush
+    public class AnySDKPush : AnySDKService
     {
         static readonly AnySDKPush s_instance = new AnySDKPush();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKPush getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
-    public class AnySDKSocial
+    public class AnySDKSocial : AnySDKService
     {
         static readonly AnySDKSocial s_instance = new AnySDKSocial();
-        MonoBehaviour m_listener;
-        string m_method;
 
         public static AnySDKSocial getInstance() => s_instance;
-
-        public void setListener(MonoBehaviour gameObject, string functionName) { m_listener = gameObject; m_method = functionName; }
     }
 
     public class AnySDKUtil
