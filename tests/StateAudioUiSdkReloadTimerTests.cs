@@ -162,9 +162,10 @@ public class StateAudioUiSdkReloadTimerTests
     }
 
     const string Timers = Recorder + @"
+        function tick(s) record(s) return s end
         function arm()
-            once = Unity.Call(sdk(), 'SetTimer', 0.5, record, 'once')
-            every = Unity.Call(sdk(), 'SetRepeat', 1, record, 'every')
+            once = Unity.Call(sdk(), 'SetTimer', 0.5, tick, 'once')
+            every = Unity.Call(sdk(), 'SetRepeat', 1, tick, 'every')
         end
         function remove(id) Unity.Call(sdk(), 'RemoveTimer', _G[id]) end";
 
@@ -173,6 +174,7 @@ public class StateAudioUiSdkReloadTimerTests
     {
         TestGame.Start(Timers);
         TestGame.Lua("arm");
+        int top = SDK.Lua.lua_gettop(SDKMain._L);
         List<string> seen = new List<string>();
         int frames = 0;
         foreach (float t in new[] { 0.4f, 0.8f, 1.3f, 2.4f, 3.3f })
@@ -182,6 +184,8 @@ public class StateAudioUiSdkReloadTimerTests
             seen.Add((string)TestGame.Lua("result"));
         }
         Assert.Equal(new[] { "", "once", "once,every", "once,every,every", "once,every,every,every" }, seen);
+        // Each call of a script callback leaves the script's stack as it found it.
+        Assert.Equal(top, SDK.Lua.lua_gettop(SDKMain._L));
     }
 
     [Fact]

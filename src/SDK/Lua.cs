@@ -259,14 +259,18 @@ namespace SDK {
                     // LUA_MULTRET (-1) keeps all return values, so the results are exactly the
                     // slots above oldTop after the call.
                     int res = lua_pcall(L, args.Length, -1, 0);
-                    if (res != 0)
-                        throw new Exception(lua_tostring(L, -1));
+                    if (res != 0) {
+                        string err = lua_tostring(L, -1);
+                        lua_settop(L, oldTop);
+                        throw new Exception(err);
+                    }
                     // The array is sized by the whole stack height, not by the result count. Slots
                     // past the results stay null when the stack already held values below oldTop.
                     object[] o = new object[lua_gettop(L)];
                     for (int i = oldTop + 1; i <= lua_gettop(L); ++i)
                         o [i - oldTop - 1] = lua_tocsobject (L, i);
 
+                    lua_settop(L, oldTop);
                     return o;
                 }
             }
