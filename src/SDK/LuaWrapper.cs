@@ -258,7 +258,7 @@ namespace SDK {
 		/// <summary>
 		/// Whether the value at idx can be passed as a t: tables as vectors, colours, rects,
 		/// vector arrays, textures, tween hashes and dictionaries; strings as enums and type names;
-		/// functions as callbacks (SDKMain's timers).
+		/// functions as one-argument callbacks.
 		/// </summary>
 		static bool lua_fitparam (IntPtr L, int idx, Type t) {
 			if (t == typeof(object))
@@ -277,7 +277,7 @@ namespace SDK {
 					|| t == typeof(Rect) || t == typeof(Vector3[]) || t == typeof(Texture2D) || t == typeof(Hashtable)
 					|| t == typeof(Dictionary<object, object>) || t == typeof(LuaTable);
 			case LUA_TFUNCTION:
-				return t == typeof(LuaFunction) || t == typeof(Action<object>);
+				return t == typeof(LuaFunction) || t.IsGenericType && t.GetGenericTypeDefinition () == typeof(Action<>);
 			case LUA_TLIGHTUSERDATA:
 				return t.IsInstanceOfType (lua_touserdata (L, idx));
 			default:
@@ -319,14 +319,19 @@ namespace SDK {
 				return lua_totexture2d (L, idx);
 			if (t == typeof(Dictionary<object, object>))
 				return lua_todict (L, idx);
-			if (t == typeof(Action<object>)) {
-				LuaFunction f = lua_toarg (L, idx) as LuaFunction;
-				return (Action<object>)(o => f.Invoke (o));
-			}
 			if (t == typeof(Hashtable))
 				return (lua_toarg (L, idx) as LuaTable).ToHashTable ();
+			if (t.IsGenericType && t.GetGenericTypeDefinition () == typeof(Action<>))
+				return typeof(Lua).GetMethod ("ToAction", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod (t.GetGenericArguments ()).Invoke (null, new object[] { lua_toarg (L, idx) });
 			object o = lua_toarg (L, idx);
 			return lua_type (L, idx) == LUA_TNUMBER && t != typeof(object) ? Convert.ChangeType (o, t) : o;
+		}
+
+		/// <summary>
+		/// A script function passed where C# takes a one-argument callback.
+		/// </summary>
+		static Action<T> ToAction<T> (LuaFunction f) {
+			return a => f.Invoke (a);
 		}
 
 		/// <summary>
