@@ -44,6 +44,7 @@ public static class GameScene
         Audio a = audio.AddComponent<Audio>();
         a.mAudioMusic = Child(audio, "Music").AddComponent<AudioSource>();
         a.mAudioEffect = Child(audio, "Effect").AddComponent<AudioSource>();
+        audio.AddComponent<AudioControl>();
         audio.SetActive(true);
 
         GameObject grid = Child(Child(scene, "PathFinding_Scene"), "Grid");

@@ -10,6 +10,7 @@ namespace SDK {
 		/// <summary>
 		/// The types that static wrappers stand for: a call goes to the type's static members, and
 		/// "New" to its constructors. Wrappers not listed here have no type on this platform.
+		/// Client is the game client, SDKMain: Unity.Call(Client, "msInst") gives its instance.
 		/// </summary>
 		static Dictionary<StaticType, Type> static_types = new Dictionary<StaticType, Type> {
 			{ StaticType.GAMEOBJECT, typeof(GameObject) },
@@ -28,17 +29,22 @@ namespace SDK {
 			{ StaticType.SCREEN, typeof(Screen) },
 			{ StaticType.LAYERMASK, typeof(LayerMask) },
 			{ StaticType.MATERIAL, typeof(Material) },
+			{ StaticType.CLIENT, typeof(SDKMain) },
 		};
+
+		static int lua_generation;
 
 		/// <summary>
 		/// Runs every clear handler, then forgets every handle, so nothing handed to the state
-		/// about to be closed stays in the maps. The handlers stay registered for the next state.
+		/// about to be closed stays in the maps, and starts a new generation, so references into
+		/// that state are not given back to it. The handlers stay registered for the next state.
 		/// </summary>
 		public static int lua_UnityClear (IntPtr L) {
 			for (int i = 0; i < delegate_clear_list.Count; ++i)
 				delegate_clear_list [i] ();
 			map.Clear ();
 			revers_map.Clear ();
+			++lua_generation;
 			return 0;
 		}
 
