@@ -26,10 +26,23 @@ return {
         [100116001] = { Id = 100116001, Resource = "Building/ArcherTower/ArcherTower1", GrassSize = 3, BaseSize = 3, AttackDistance = 25600 },
         [100114001] = { Id = 100114001, Resource = "Building/SpellFactory/SpellFactory1", GrassSize = 3, BaseSize = 3 },
         [100124001] = { Id = 100124001, Resource = "Building/SpellTrap/SpellTrap1", GrassSize = 1, BaseSize = 0 },
+        [100112001] = { Id = 100112001, Resource = "Building/ArmyCamp/ArmyCamp1", GrassSize = 5, BaseSize = 3 },
+        [100121001] = { Id = 100121001, Resource = "Building/HeroPlatform/HeroPlatform1", GrassSize = 4, BaseSize = 2 },
     },
     -- The builder hut's worker (ActorMgr.CreateServant): move speed, and its model's path (All).
     NpcServant = {
         [100202001] = { Id = 100202001, Sp = 1000, Resource = "Actor/GRen/GRen1" },
+        [100201001] = { Id = 100201001, Sp = 1000, Resource = "Actor/ShiNv/ShiNv1" },
+    },
+    -- Soldiers (ActorMgr.CreateActor): NPCType picks the actor type (ActorMgr.ToActorType), and
+    -- the model's path (All).
+    NpcSoldier = {
+        [100301001] = { Id = 100301001, NPCType = 1, Resource = "Actor/DBing/DBing1" },
+        [100301002] = { Id = 100301002, NPCType = 1, Resource = "Actor/DBing/DBing2" },
+    },
+    -- Heroes: the model's path (All) of the id a hero's stats carry (g_entity_new).
+    Hero = {
+        [100401001] = { Id = 100401001, Resource = "Actor/Hero/Hero1" },
     },
     text = {
         Shijian_miao = { CN = "s" },

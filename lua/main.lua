@@ -29,12 +29,35 @@ function __update__()
     g_event_trigger("script.update")
 end
 
--- An entity's StructProperty (src/StructProperty.cs: 54 four-byte fields, then 8 bools), zeroed
--- and kept for the life of the state; C# gets its address.
+-- An entity's StructProperty (src/StructProperty.cs: 54 four-byte fields, then 8 bools), kept for
+-- the life of the state; C# gets its address.
+ffi.cdef[[
+typedef struct {
+    uint32_t gid;
+    int32_t camp, id, x, y, hp, hp_base, hp_max, hp_hudun, ad, ad_base, mp, mp_base, level,
+        dist_att_min, dist_att_max, ar, ar_base, mr, mr_base, shanbi, mingzhong, baoji, kangbao;
+    float mianshang, yishang;
+    int32_t gongsu, gongsu_base, yisu, yisu_base, skill_common, skill_nuqi, skill_nuqi_level,
+        skill_hejiji, skill_hejiji_level;
+    float jinengshanghai, jinengjianzhushanhai;
+    int32_t baojishanghai_base, baojishanghai, nuqi_jisha_jianzhu, nuqi_huifu_speed, nuqi, nuqi_init,
+        jishahuinu, shifanghuinu, zhiliaoxiaoguo, hit_doing, shuchu_hurt, shuchu_heal, rate_destroy,
+        time_passed, size_grass, size_base, size_expend;
+    bool is_remote, is_mp, is_die, is_baohu, can_move, can_atk, mianyi_ad, mianyi_mp;
+} StructProperty;
+]]
 local entities = {}
 
+-- The stats of the entities C# creates next, one table of StructProperty fields each (a unit's
+-- hp, hp_max, yisu; a hero's model id): the script queues them before the Dradetix.Call that
+-- creates the entity, and each new StructProperty takes the first; without one it is zeroed.
+g_entity_new = {}
+
 function g_entity_malloc()
-    local p = ffi.new("uint8_t[224]")
+    local p = ffi.new("StructProperty[1]")
+    for k, v in pairs(table.remove(g_entity_new, 1) or {}) do
+        p[0][k] = v
+    end
     entities[#entities + 1] = p
     return tonumber(ffi.cast("intptr_t", p))
 end
