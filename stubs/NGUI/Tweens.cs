@@ -1,21 +1,23 @@
 // Stand-in for NGUI 3.x's TweenPosition, TweenScale and SpringPanel, written from the game's callers.
 using UnityEngine;
 
-// Moves the object's localPosition linearly to the target over the duration, then disables itself.
-public class TweenPosition : MonoBehaviour
+// Moves a Vector3 of the object (Value) linearly to the target over the duration, then disables itself.
+public abstract class Vector3Tween : MonoBehaviour
 {
     Vector3 m_from, m_to;
     float m_duration, m_elapsed;
 
-    public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
+    protected abstract Vector3 Value { get; set; }
+
+    protected static T Begin<T>(GameObject go, float duration, Vector3 to) where T : Vector3Tween
     {
-        var tween = go.GetComponent<TweenPosition>();
-        if (tween == null) tween = go.AddComponent<TweenPosition>();
-        tween.m_from = go.transform.localPosition;
-        tween.m_to = pos;
+        var tween = go.GetComponent<T>();
+        if (tween == null) tween = go.AddComponent<T>();
+        tween.m_from = tween.Value;
+        tween.m_to = to;
         tween.m_duration = duration;
         tween.m_elapsed = 0f;
-        if (duration <= 0f) { go.transform.localPosition = pos; tween.enabled = false; }
+        if (duration <= 0f) { tween.Value = to; tween.enabled = false; }
         else tween.enabled = true;
         return tween;
     }
@@ -24,37 +26,23 @@ public class TweenPosition : MonoBehaviour
     {
         m_elapsed += Time.deltaTime;
         float f = Mathf.Min(1f, m_elapsed / m_duration);
-        transform.localPosition = m_from + (m_to - m_from) * f;
+        Value = m_from + (m_to - m_from) * f;
         if (f >= 1f) enabled = false;
     }
 }
 
-// Scales the object's localScale linearly to the target over the duration, then disables itself.
-public class TweenScale : MonoBehaviour
+public class TweenPosition : Vector3Tween
 {
-    Vector3 m_from, m_to;
-    float m_duration, m_elapsed;
+    protected override Vector3 Value { get { return transform.localPosition; } set { transform.localPosition = value; } }
 
-    public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
-    {
-        var tween = go.GetComponent<TweenScale>();
-        if (tween == null) tween = go.AddComponent<TweenScale>();
-        tween.m_from = go.transform.localScale;
-        tween.m_to = scale;
-        tween.m_duration = duration;
-        tween.m_elapsed = 0f;
-        if (duration <= 0f) { go.transform.localScale = scale; tween.enabled = false; }
-        else tween.enabled = true;
-        return tween;
-    }
+    public static TweenPosition Begin(GameObject go, float duration, Vector3 pos) { return Begin<TweenPosition>(go, duration, pos); }
+}
 
-    void Update()
-    {
-        m_elapsed += Time.deltaTime;
-        float f = Mathf.Min(1f, m_elapsed / m_duration);
-        transform.localScale = m_from + (m_to - m_from) * f;
-        if (f >= 1f) enabled = false;
-    }
+public class TweenScale : Vector3Tween
+{
+    protected override Vector3 Value { get { return transform.localScale; } set { transform.localScale = value; } }
+
+    public static TweenScale Begin(GameObject go, float duration, Vector3 scale) { return Begin<TweenScale>(go, duration, scale); }
 }
 
 // Springs the panel's localPosition toward target (exponentially), then disables itself when there.
