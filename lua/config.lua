@@ -28,6 +28,11 @@ return {
         [100124001] = { Id = 100124001, Resource = "Building/SpellTrap/SpellTrap1", GrassSize = 1, BaseSize = 0 },
         [100112001] = { Id = 100112001, Resource = "Building/ArmyCamp/ArmyCamp1", GrassSize = 5, BaseSize = 3 },
         [100121001] = { Id = 100121001, Resource = "Building/HeroPlatform/HeroPlatform1", GrassSize = 4, BaseSize = 2 },
+        -- Ruins (level 99 of a type, BuildingMgr.GetDeadResID) and a fallen soldier's grave.
+        [100107099] = { Id = 100107099, Resource = "Building/Debris/Debris3", GrassSize = 3, BaseSize = 3 },
+        [100109099] = { Id = 100109099, Resource = "Building/Debris/Debris4", GrassSize = 4, BaseSize = 4 },
+        [100116099] = { Id = 100116099, Resource = "Building/Debris/Debris3", GrassSize = 3, BaseSize = 3 },
+        [100127001] = { Id = 100127001, Resource = "Building/NPCGrave/NPCGrave1", GrassSize = 1, BaseSize = 0 },
     },
     -- The builder hut's worker (ActorMgr.CreateServant): move speed, and its model's path (All).
     NpcServant = {
@@ -43,6 +48,24 @@ return {
     -- Heroes: the model's path (All) of the id a hero's stats carry (g_entity_new).
     Hero = {
         [100401001] = { Id = 100401001, Resource = "Actor/Hero/Hero1" },
+    },
+    -- Skills and buffs (UniversalSkill, Buff; g_skill_cast and g_calc_* read the damage fields).
+    -- Process 3 strikes at once, 2 throws a projectile (Curvature 1 a straight line, 2 a curve;
+    -- FlySpeed in thousandths of a grid cell a second); TargetBase 2 / TargetDesc 1 hit the target.
+    Skill = {
+        -- A soldier's blow, the hero's arrow and the tower's arrow, which weakens its target (buff).
+        [100501001] = { Id = 100501001, Process = 3, TargetBase = 2, TargetDesc = 1, SkillAttack = 1, ApMulti = 1000 },
+        [100501002] = { Id = 100501002, Process = 2, Curvature = 1, FlySpeed = 10000, ThrowEffect = "Effect/Arrow",
+            TargetBase = 2, TargetDesc = 1, SkillAttack = 1, ApMulti = 1000 },
+        [100501003] = { Id = 100501003, Process = 2, Curvature = 2, FlySpeed = 8000, ThrowEffect = "Effect/Arrow",
+            TargetBase = 2, TargetDesc = 1, SkillAttack = 1, ApMulti = 1000, bufferid = { 100601001 } },
+        -- A combined skill (ZuHeJiNeng): 3 grid cells round its point, the other camp, two hits.
+        [100502001] = { Id = 100502001, TargetDesc = 2, DescParam = { 3000 }, Stand = 2, Ptime = 2000, Itime = 1000,
+            FixedDamageData = 30 },
+        -- Buffs: AD -5 for 3 s (ApAdd, type 7); buff 17, the shield that Entity.DoHurt breaks: 50 HP
+        -- for 10 s (type 35, the script's).
+        [100601001] = { Id = 100601001, BuffEffectType = { 7 }, Data = { -5 }, DataAdd = { 0 }, persisttime = 3000 },
+        [17] = { Id = 17, BuffEffectType = { 35 }, Data = { 50 }, DataAdd = { 0 }, persisttime = 10000 },
     },
     text = {
         Shijian_miao = { CN = "s" },

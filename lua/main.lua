@@ -124,3 +124,87 @@ end
 -- With SDKMain.gui_flag set the script draws C#'s message; the stand-in has nothing to draw on.
 function g_unity_ongui(msg)
 end
+
+-- The battle's numbers. An entity's stats are its StructProperty (the newest one of its gid);
+-- a skill's record (config.Skill) names how it hits.
+local function property(gid)
+    for i = #entities, 1, -1 do
+        if entities[i][0].gid == gid then
+            return entities[i][0]
+        end
+    end
+end
+
+-- Damage: the attacker's attack stat (magic power if it attacks with magic, else AD) times the
+-- skill's ApMulti per mille, plus the skill's FixedDamageData, less the target's armour (ar, or mr
+-- against magic), never below 0; nothing against a target immune to that kind. Without an
+-- attacker (a combined skill) only the fixed part.
+function g_calc_hurt(atk_gid, tgt_gid, skill_id)
+    local skill, a, t = config.Skill[skill_id], property(atk_gid), property(tgt_gid)
+    local hurt = skill.FixedDamageData or 0
+    if a ~= nil then
+        if (a.is_mp and t.mianyi_mp) or (not a.is_mp and t.mianyi_ad) then
+            return 0
+        end
+        hurt = hurt + (a.is_mp and a.mp or a.ad) * (skill.ApMulti or 1000) / 1000 - (a.is_mp and t.mr or t.ar)
+    end
+    return math.max(math.floor(hurt), 0)
+end
+
+-- Healing: the skill's HealValue plus the healer's magic power times HealMulti per mille.
+function g_calc_heal(atk_gid, tgt_gid, skill_id)
+    local skill, a = config.Skill[skill_id], property(atk_gid)
+    return math.floor((skill.HealValue or 0) + (a ~= nil and a.mp * (skill.HealMulti or 0) / 1000 or 0))
+end
+
+-- The C# entity of a gid (its GameObject bears the gid as its name).
+local function entity(gid)
+    local go = gid ~= 0 and Unity.Call(GameObject, "Find", tostring(gid)) or nil
+    if go ~= nil then
+        return Unity.Call(Unity.Call(go, "transform"), "GetComponentInChildren", "Entity")
+    end
+end
+
+-- One hit of a skill on one target: a skill whose Hitdoing is 2 heals, any other hurts; the
+-- number pops up over the target, and the skill's buffs (bufferid) go on it.
+function g_skill_cast(u_id, atk_gid, tgt_gid, skill_id, i)
+    local skill = config.Skill[skill_id]
+    if skill.Hitdoing == 2 then
+        local heal = g_calc_heal(atk_gid, tgt_gid, skill_id)
+        Dradetix.Call("Method.DoHeal", { gid = tgt_gid, num = heal })
+        Dradetix.Call("Method.PopHp", { gid = tgt_gid, hp = heal })
+    else
+        local hurt = g_calc_hurt(atk_gid, tgt_gid, skill_id)
+        Dradetix.Call("Method.DoHurt", { gid = tgt_gid, num = hurt, atk = atk_gid })
+        Dradetix.Call("Method.PopHp", { gid = tgt_gid, hp = -hurt })
+    end
+    local target = entity(tgt_gid)
+    for _, buff_id in ipairs(skill.bufferid or {}) do
+        if target then
+            Unity.Call(target, "AddBuff", buff_id, entity(atk_gid))
+        end
+    end
+end
+
+-- Buff effects the C# side leaves to the script (BE_Lua), by effect type: 35 gives a shield of
+-- data HP (hp_hudun, which Entity.DoHurt spends first).
+local buff_effect_types = {
+    [35] = {
+        tick = function(p, data) p.hp_hudun = data end,
+        restore = function(p, data) p.hp_hudun = 0 end,
+    },
+}
+local buff_effects = {}
+
+function g_buff_effect_new(type, data)
+    buff_effects[#buff_effects + 1] = { type = buff_effect_types[type], data = data }
+    return #buff_effects
+end
+
+function g_buff_effect_tick(gid, tgt_gid)
+    buff_effects[gid].type.tick(property(tgt_gid), buff_effects[gid].data)
+end
+
+function g_buff_effect_restore(gid, tgt_gid)
+    buff_effects[gid].type.restore(property(tgt_gid), buff_effects[gid].data)
+end

@@ -40,6 +40,5 @@ public class BE_ApAdd : BuffEffect
         {
             mp.mnMAP -= outvalue.ApAdd;
         }
-        mp.mnAp -= outvalue.ApAdd;
     }
 }

@@ -847,8 +847,17 @@ public abstract class Entity : ResObject
     #endregion
 
     #region Other
+    /// <summary>
+    /// The number rises over the target: a heal (hitDoing 2) as a gain, anything else as a loss.
+    /// </summary>
     public void PopupHpText(Entity target, int hp, int hitDoing)
     {
+        BloodPopUp bloodPopUp = target.GetComponent<BloodPopUp>();
+        if (bloodPopUp == null)
+        {
+            bloodPopUp = target.gameObject.AddComponent<BloodPopUp>();
+        }
+        bloodPopUp.PopUpBlood(hitDoing == (int)TipNumConfig.NORMAL_HEAL ? Mathf.Abs(hp) : -Mathf.Abs(hp));
     }
 
     /// <summary>

@@ -1,6 +1,11 @@
 /// <summary>
-/// Battle state of a unit of this kind; the search it runs is set up in Awake.
+/// Battle state of a soldier of this kind: it searches the whole map for the nearest enemy.
 /// </summary>
 public class Fsm_Actor_Battle_DBing : Fsm_Actor_Battle
 {
+	protected override void Awake()
+	{
+		base.Awake();
+		mAI_SearT = new AI_SearT();
+	}
 }

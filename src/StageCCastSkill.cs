@@ -23,7 +23,7 @@ internal class StageCCastSkill : ICCastSkillStage
 
     public List<Entity> FetchSkillTargets(Vector3 pos)
     {
-
+        mAllTargets.Clear();
         if (null != mSkillDB)
         {
             if (mSkillDB.TargetDesc == 2)
@@ -33,7 +33,6 @@ internal class StageCCastSkill : ICCastSkillStage
                 float rg = mSkillDB.DescParam[0] / 1000f * Scene.GridSize;
                 // A MaxCount of 0 means no practical limit.
                 int maxCount = mSkillDB.MaxCount == 0 ? 100000 : mSkillDB.MaxCount;
-                // mAllTargets is never cleared, so every hit adds to the targets of earlier hits.
                 mAllTargets.AddRange(Scene.msInst.SearchCycle(EntityCamp.EC_Buddy, mSkillDB.Stand, mSkillDB.TargetType, pos, rg, maxCount));
             }
             else if (7 == mSkillDB.TargetDesc)
