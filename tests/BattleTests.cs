@@ -146,7 +146,7 @@ function heard_all() return table.concat(heard, ';') end";
         Assert.False(soldier.IsDie);
         Assert.Equal("", Heard());
 
-        soldier.DoHurt(5);
+        soldier.DoHurt(1);
         Assert.Equal(0, p.mnHP);
         Assert.True(soldier.IsDie);
         Assert.Equal("Event.SoldierDie EC_Buddy 201", Heard());
@@ -190,10 +190,11 @@ function heard_all() return table.concat(heard, ';') end";
         EngineLoop.Run(1);
         Building tower = BuildingMgr.msInst.GetBuilding(EntityCamp.EC_Enemy, 3);
         Vector3 at = tower.GetSkillPosition();
-        // 4.5, 6.5 and 9.5 grid cells from the tower's centre to their edges; it reaches 8.
+        // 4.5, 6.5 and 8.7 grid cells from the tower's centre to their edges (the last one
+        // diagonally off, within the square of cells searched); it reaches 8.
         Put("still", 201, at.x - 5 * Scene.GridSize, at.z);
         Put("still", 202, at.x, at.z - 7 * Scene.GridSize);
-        Put("still", 203, at.x + 10 * Scene.GridSize, at.z);
+        Put("still", 203, at.x + 6.5f * Scene.GridSize, at.z + 6.5f * Scene.GridSize);
         EngineLoop.Run(45);
         Fsm_Building_Battle fsm = tower.GetComponent<Fsm_Building_Battle>();
         Assert.Same(Attacker(201), fsm.GetTarget());
