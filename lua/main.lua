@@ -178,10 +178,10 @@ function g_skill_cast(u_id, atk_gid, tgt_gid, skill_id, i)
         Dradetix.Call("Method.DoHurt", { gid = tgt_gid, num = hurt, atk = atk_gid })
         Dradetix.Call("Method.PopHp", { gid = tgt_gid, hp = -hurt })
     end
-    local target = entity(tgt_gid)
+    local target, attacker = entity(tgt_gid), entity(atk_gid)
     for _, buff_id in ipairs(skill.bufferid or {}) do
         if target then
-            Unity.Call(target, "AddBuff", buff_id, entity(atk_gid))
+            Unity.Call(target, "AddBuff", buff_id, attacker)
         end
     end
 end

@@ -17,12 +17,14 @@ public class AI_SearT : IAi
 	private int mnMaxScope;
 	private GameTimerCallBack mGameTimerCallBack;
 	private List<SGrid> mSGrids;
+	private List<Entity> mEntities;
 
 	public AI_SearT()
 	{
 		mnMaxScope			= Scene.mnMaxRow;
 		mGameTimerCallBack	= new GameTimerCallBack(Retry);
 		mSGrids				= new List<SGrid>();
+		mEntities			= new List<Entity>();
 	}
 
 	public override void Enter(IFsm fsm)
@@ -93,20 +95,21 @@ public class AI_SearT : IAi
 		EntityCamp camp = master.GetOpposedCamp();
 		Entity nearest = null;
 		float fNearest = float.MaxValue;
+		mEntities.Clear();
 		foreach (SGrid grid in mSGrids) {
-			List<Entity> entities = new List<Entity>(grid.GetActors());
+			mEntities.AddRange(grid.GetActors());
 			if (grid.HasBuilding()) {
-				entities.Add(grid.GetBuilding());
+				mEntities.Add(grid.GetBuilding());
 			}
-			foreach (Entity entity in entities) {
-				if (entity.GetSelfCamp() != camp || !entity.CanBeSearched()) {
-					continue;
-				}
-				float fDis = Distance(master, entity);
-				if (fDis < fNearest && (!bBuilding || (fDis >= nMinDis / 1000f * Scene.GridSize && fDis <= nMaxDis / 1000f * Scene.GridSize))) {
-					fNearest = fDis;
-					nearest = entity;
-				}
+		}
+		foreach (Entity entity in mEntities) {
+			if (entity.GetSelfCamp() != camp || !entity.CanBeSearched()) {
+				continue;
+			}
+			float fDis = Distance(master, entity);
+			if (fDis < fNearest && (!bBuilding || (fDis >= nMinDis / 1000f * Scene.GridSize && fDis <= nMaxDis / 1000f * Scene.GridSize))) {
+				fNearest = fDis;
+				nearest = entity;
 			}
 		}
 		return nearest;
