@@ -57,4 +57,20 @@ public class StartTests
         Assert.Contains("made Renamed", TestGame.Log.ToString());
         Assert.Null(TestGame.Lua("unknown"));
     }
+
+    [Fact]
+    public void DealTickHoldsTimersBack()
+    {
+        TestGame.Start(@"
+            function arm()
+                Unity.Call(Unity.Call(Client, 'msInst'), 'SetTimer', 0.5, function() fired = true end, 0)
+                Dradetix.DealTick(1)
+            end
+            function hasFired() return fired == true end");
+        TestGame.Lua("arm");
+        EngineLoop.Run(24);
+        Assert.Equal(false, TestGame.Lua("hasFired"));
+        EngineLoop.Run(30);
+        Assert.Equal(true, TestGame.Lua("hasFired"));
+    }
 }
