@@ -313,8 +313,9 @@ namespace SDK {
             public LuaTable(IntPtr L, int idx)
             {
                 lock (lua_outer_lock) {
-                    // This consumes the value on top of the stack, not the slot idx, so callers
-                    // must have the table on top when they construct the wrapper.
+                    // luaL_ref pops the value it stores, so the table is copied to the top
+                    // first and the caller's stack is left as it was.
+                    lua_pushvalue(L, idx);
                     Ref = luaL_ref(L, LUA_REGISTRYINDEX);
                     this.L = L;
                 }
@@ -2221,8 +2222,6 @@ namespace SDK {
 				case LUA_TNIL:
 					return null;
 				case LUA_TTABLE:
-					// LuaTable refs the top of the stack, so this conversion is only correct when
-					// idx is the top slot.
 					return new LuaTable(L, idx);
 				case LUA_TFUNCTION:
 					return new LuaFunction(L, idx);

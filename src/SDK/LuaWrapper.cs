@@ -132,7 +132,7 @@ namespace SDK {
 					children.Sort (compare);
 					return lua_pushresult (L, children);
 				case "Foreach":
-					LuaFunction f = lua_toarg (L, a) as LuaFunction;
+					LuaFunction f = lua_tocsobject (L, a) as LuaFunction;
 					ForeachObject (go, o => f.Invoke (o));
 					return 0;
 				}
@@ -182,7 +182,7 @@ namespace SDK {
 				break;
 			case StaticType.TEXTURE:
 				if (method == "Load") {
-					lua_pushcsobject (L, ToTexture2D (lua_toarg (L, a)));
+					lua_pushcsobject (L, ToTexture2D (lua_tocsobject (L, a)));
 					return 1;
 				}
 				break;
@@ -232,18 +232,6 @@ namespace SDK {
 			if (type.GetMember (method, flags).Length > 0 || method == "New")
 				Debug.LogError ("No " + type + "." + method + " takes these " + n + " arguments");
 			return 0;
-		}
-
-		/// <summary>
-		/// lua_tocsobject refs a table from the top of the stack, so a copy of the slot is
-		/// converted there and the stack is left as it was.
-		/// </summary>
-		static object lua_toarg (IntPtr L, int idx) {
-			int top = lua_gettop (L);
-			lua_pushvalue (L, idx);
-			object o = lua_tocsobject (L, top + 1);
-			lua_settop (L, top);
-			return o;
 		}
 
 		static bool lua_fitparams (IntPtr L, int a, int n, ParameterInfo[] ps) {
@@ -321,10 +309,10 @@ namespace SDK {
 			if (t == typeof(Dictionary<object, object>))
 				return lua_todict (L, idx);
 			if (t == typeof(Hashtable))
-				return (lua_toarg (L, idx) as LuaTable).ToHashTable ();
+				return (lua_tocsobject (L, idx) as LuaTable).ToHashTable ();
 			if (t.IsGenericType && t.GetGenericTypeDefinition () == typeof(Action<>))
-				return typeof(Lua).GetMethod ("ToAction", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod (t.GetGenericArguments ()).Invoke (null, new object[] { lua_toarg (L, idx) });
-			object o = lua_toarg (L, idx);
+				return typeof(Lua).GetMethod ("ToAction", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod (t.GetGenericArguments ()).Invoke (null, new object[] { lua_tocsobject (L, idx) });
+			object o = lua_tocsobject (L, idx);
 			return lua_type (L, idx) == LUA_TNUMBER && t != typeof(object) ? Convert.ChangeType (o, t) : o;
 		}
 
