@@ -29,6 +29,16 @@ public static class GameScene
     public static void Build()
     {
         GameObject root = new GameObject("GameRoot");
+        // Inactive until its fields are set, as a loaded scene sets them before Awake;
+        // it starts before SDKMain, whose Start runs the script's first update (script execution order).
+        GameObject audio = Child(root, "Audio");
+        audio.SetActive(false);
+        Audio a = audio.AddComponent<Audio>();
+        a.mAudioMusic = Child(audio, "Music").AddComponent<AudioSource>();
+        a.mAudioEffect = Child(audio, "Effect").AddComponent<AudioSource>();
+        audio.AddComponent<AudioControl>();
+        audio.SetActive(true);
+
         root.AddComponent<SDKMain>();
         root.AddComponent<IClt2Srv>();
         // The scene's anchors exist before Game's managers wake (BuildingMgr finds its anchor).
@@ -37,15 +47,6 @@ public static class GameScene
         Child(scene, "AnchorBuildings");
         Child(scene, "AnchorMiscs");
         Child(root, "Game").AddComponent<Game>();
-
-        // Inactive until its fields are set, as a loaded scene sets them before Awake.
-        GameObject audio = Child(root, "Audio");
-        audio.SetActive(false);
-        Audio a = audio.AddComponent<Audio>();
-        a.mAudioMusic = Child(audio, "Music").AddComponent<AudioSource>();
-        a.mAudioEffect = Child(audio, "Effect").AddComponent<AudioSource>();
-        audio.AddComponent<AudioControl>();
-        audio.SetActive(true);
 
         GameObject grid = Child(Child(scene, "PathFinding_Scene"), "Grid");
         PathGridComponent pathGrid = grid.AddComponent<PathGridComponent>();

@@ -29,8 +29,9 @@ function __update__()
     g_event_trigger("script.update")
 end
 
--- An entity's StructProperty (src/StructProperty.cs: 54 four-byte fields, then 8 bools), kept for
--- the life of the state; C# gets its address.
+-- An entity's StructProperty (src/StructProperty.cs: 54 four-byte fields, then 8 bools), in zeroed
+-- C memory outside the state, so the old scene's entities can still read it after a reload closes
+-- the state; C# gets its address.
 ffi.cdef[[
 typedef struct {
     uint32_t gid;
@@ -45,6 +46,7 @@ typedef struct {
         time_passed, size_grass, size_base, size_expend;
     bool is_remote, is_mp, is_die, is_baohu, can_move, can_atk, mianyi_ad, mianyi_mp;
 } StructProperty;
+void *calloc(size_t count, size_t size);
 ]]
 local entities = {}
 
@@ -54,7 +56,7 @@ local entities = {}
 g_entity_new = {}
 
 function g_entity_malloc()
-    local p = ffi.new("StructProperty[1]")
+    local p = ffi.cast("StructProperty*", ffi.C.calloc(1, ffi.sizeof("StructProperty")))
     for k, v in pairs(table.remove(g_entity_new, 1) or {}) do
         p[0][k] = v
     end

@@ -921,10 +921,31 @@ public class Dradetix{
 	}
 
 	private object HideUI(Dictionary<object, object> data) {
+		if (data == null) {
+			return null;
+		}
+		Method.HideUI methodHideUI = new Method.HideUI(data);
+		GameObject goUI;
+		UIManager.dicExsitObj.TryGetValue(methodHideUI.name, out goUI);
+		if (goUI == null) {
+			return null;
+		}
+		goUI.SetActive(false);
 		return null;
 	}
 
 	private object CloseWin(Dictionary<object, object> data) {
+		if (data == null) {
+			return null;
+		}
+		Method.CloseWin methodCloseWin = new Method.CloseWin(data);
+		GameObject goUI;
+		UIManager.dicExsitObj.TryGetValue(methodCloseWin.name, out goUI);
+		if (goUI == null) {
+			return null;
+		}
+		UIManager.dicExsitObj.Remove(methodCloseWin.name);
+		UnityEngine.Object.Destroy(goUI);
 		return null;
 	}
 
@@ -1120,6 +1141,7 @@ public class Dradetix{
 
 	// 分配工人
 	private object AssignWorker(Dictionary<object, object> data) {
+		BuildingMgr.msInst.AssignWorker();
 		return null;
 	}
 

@@ -536,14 +536,12 @@ public class IClt2Srv : MonoBehaviour
     //挑战
     public void Request_FriendTiaoZhan(Action<Dictionary<object, object>> call, int id)
     {
-        // The handler is registered on Response_FriendShouGong, the same id used by
-        // Request_FriendShouGong.
         Proto.Friend.Request_FriendTiaoZhan a = new Proto.Friend.Request_FriendTiaoZhan();
         a.u_id = id;
         a.send();
         if (call != null)
         {
-            SDKMain.msInst.RegisterHandler(Proto.MsgID.Friend.Response_FriendShouGong, call, false);
+            SDKMain.msInst.RegisterHandler(Proto.MsgID.Friend.Response_FriendTiaoZhan, call, false);
         }
     }
 

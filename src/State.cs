@@ -15,12 +15,14 @@ public class State : MonoBehaviour
 	/// everything stacked above it. With zeros only on the diagonal, any different mode clears the
 	/// whole stack from its first entry.
 	/// </summary>
-	private int [,] mMutex = 	{ 	 	{ 0, 2, 2, 2, 2, 2 },
-										{ 2, 0, 2, 2, 2, 2 },
-										{ 2, 2, 0, 2, 2, 2 },
-										{ 2, 2, 2, 0, 2, 2 },
-										{ 2, 2, 2, 2, 0, 2 },
-										{ 2, 2, 2, 2, 2, 0 }  };
+	private int [,] mMutex = 	{ 	 	{ 0, 2, 2, 2, 2, 2, 2, 2 },
+										{ 2, 0, 2, 2, 2, 2, 2, 2 },
+										{ 2, 2, 0, 2, 2, 2, 2, 2 },
+										{ 2, 2, 2, 0, 2, 2, 2, 2 },
+										{ 2, 2, 2, 2, 0, 2, 2, 2 },
+										{ 2, 2, 2, 2, 2, 0, 2, 2 },
+										{ 2, 2, 2, 2, 2, 2, 0, 2 },
+										{ 2, 2, 2, 2, 2, 2, 2, 0 }  };
 	private List<enumGameState> mStateList = new List<enumGameState>();
     
 	void Awake () 

@@ -98,7 +98,7 @@ public class BuildingTests
     [Fact]
     public void UpgradeShowsTimerAndWorkerAndFinishPlaysItsEffect()
     {
-        Home(4, BuilderHut, 3030, 2, GoldProducer, 2010);
+        Home(4, BuilderHut, 3030, 6, BuilderHut, 3040, 2, GoldProducer, 2010);
         Assert.Equal(true, Call("UpgradeBuilding", "gid", 2.0, "start", 0.0, "total", 3.0));
         BuilderHut hut = (BuilderHut)Get(4);
         Assert.True(hut.IsWorking);
@@ -117,6 +117,11 @@ public class BuildingTests
         EngineLoop.Run(40);
         Assert.Null(Find("JZ_Up(Clone)"));
         Assert.Null(Find("2/BuildingUpgradeUI(Clone)"));
+
+        // A building that comes from the server already upgrading gets its worker from AssignWorker.
+        TestGame.Call("Method.CreateBuilding", TestGame.Args("gid", 5.0, "id", (double)GoldProducer, "position", 2020.0, "state", 2.0));
+        Call("AssignWorker");
+        Assert.Contains(new[] { hut, (BuilderHut)Get(6) }, h => h.workBuilding == Get(5));
     }
 
     [Fact]

@@ -37,6 +37,10 @@ public class StateAudioUiSdkReloadTimerTests
         TestGame.Call("Method.RemoveEventListener", TestGame.Args("name", "UIAnimation"));
         Events.msInst.DispatchEvent(enumGameEvent.GE_UIAnimation, skill);
         Assert.Equal("EC_Buddy 7 42", TestGame.Lua("result"));
+
+        // Each of the eight states can follow another.
+        TestGame.Call("Method.SetGameState", TestGame.Args("state", "GS_Arena"));
+        Assert.Equal(enumGameState.GS_Arena, State.msInst.GetGameState());
     }
 
     [Fact]
@@ -94,6 +98,14 @@ public class StateAudioUiSdkReloadTimerTests
         main.SetActive(false);
         TestGame.Call("Method.ShowUI", TestGame.Args("name", "MainUI"));
         Assert.True(main.activeSelf);
+        TestGame.Call("Method.HideUI", TestGame.Args("name", "MainUI"));
+        Assert.False(main.activeSelf);
+        TestGame.Call("Method.LoadUI", TestGame.Args("name", "BuildingUI/BuildingUpgradeUI"));
+        GameObject upgrade = UIManager.dicExsitObj["BuildingUI/BuildingUpgradeUI"];
+        TestGame.Call("Method.CloseWin", TestGame.Args("name", "BuildingUI/BuildingUpgradeUI"));
+        EngineLoop.Run(1);
+        Assert.True(upgrade == null);
+        Assert.NotSame(upgrade, UIManager.Instance.LoadUI("BuildingUI/BuildingUpgradeUI"));
 
         TestGame.Call("Method.NotifyMsg", TestGame.Args("msg", "Welcome", "time", 1.0));
         UILabel item = ui.Find("MessageUI").GetComponentsInChildren<UILabel>().Single(l => l.text == "Welcome");
@@ -141,6 +153,7 @@ public class StateAudioUiSdkReloadTimerTests
         TestGame.Start(Recorder + @"
             g_event_listen('script.init', function() Debug.Log('init saw ' .. tostring(marker)); marker = 1 end)
             function reload()
+                Dradetix.Call('Method.CreateBuilding', {gid = 1, id = 100109001, position = 2020, state = 0})
                 Unity.Call(sdk(), 'SetRepeat', 0.1, function() end, nil)
                 Unity.Call(sdk(), 'ReLoad')
             end");
@@ -148,7 +161,10 @@ public class StateAudioUiSdkReloadTimerTests
         for (int i = 0; i < 2; ++i)
         {
             TestGame.Lua("reload");
+            Building old = BuildingMgr.msInst.GetBuilding(EntityCamp.EC_Buddy, 1);
+            Assert.NotNull(old);
             EngineLoop.Run(3);
+            Assert.True(old == null);
             // The old state's references are collected after it is closed.
             GC.Collect();
             GC.WaitForPendingFinalizers();

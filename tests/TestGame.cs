@@ -21,15 +21,15 @@ public static class TestGame
         File.WriteAllText(path, script);
         Log = new StringWriter();
         Console.SetOut(Log);
-        // The previous run's script state is cleared as SDKMain.OnReLoad clears it (the clear
-        // pass of the scene before it dropped), before the new scene's managers wake: the new
-        // SDKMain's pass would empty them. It is left open: the old scene's entities still read
-        // their properties from it as they go.
+        // The previous run's script state is cleared and closed as SDKMain.OnReLoad does it (the
+        // clear pass of the scene before it dropped), before the new scene's managers wake: the
+        // new SDKMain's pass would empty them.
         if (SDKMain._L != IntPtr.Zero)
         {
             SDKMain.msInst = null;
             SDK.Lua.delegate_clear_list.RemoveAll(clear => clear.Target is UnityEngine.Object o && !o);
             SDK.Lua.lua_UnityClear(SDKMain._L);
+            SDK.Lua.lua_close(SDKMain._L);
             SDKMain._L = IntPtr.Zero;
         }
         GameScene.Start(path);
