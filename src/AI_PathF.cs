@@ -26,8 +26,8 @@ public class AI_PathF : IAi
 		if (actor != null)
 		{
 			Entity target			= mFsm.GetTarget();
-			// The handler is removed only in OnTargetDie. Entering again while the target lives
-			// adds it once more.
+			// The handler is removed in OnTargetDie or when the state exits.
+			target.mListener_Die	-= OnTargetDie;
 			target.mListener_Die	+= OnTargetDie;
 
 			int nTargetPhysics							= 0;
@@ -82,6 +82,10 @@ public class AI_PathF : IAi
 		// Reset runs first because it needs mFsm to find the actor and cancel pathing, and mFsm is
 		// cleared below.
 		Reset();
+		if (mTarget != null)
+		{
+			mTarget.mListener_Die	-= OnTargetDie;
+		}
 		if (mFsm != null)
 		{
 			mFsm.ExitPathF(mTarget);
