@@ -34,10 +34,11 @@ public class ActorMgr : MonoBehaviour {
 	}
 
     int Clear() {
-		// This removes the per-camp dictionaries themselves, not just their contents. After Clear,
-		// any GetActor, CreateActor or RemoveActors call indexes an empty list and throws until
-		// the camp slots are rebuilt.
-		mId2ActorPtr.Clear();
+		// This empties the per-camp dictionaries but keeps the camp slots, so later GetActor,
+		// CreateActor or RemoveActors calls still find every camp.
+		foreach (Dictionary<uint, Actor> d in mId2ActorPtr) {
+			d.Clear();
+		}
         mPriorityActors.Clear();
         mFreeGren.Clear();
         mSearActors.Clear();
