@@ -13,13 +13,13 @@ public class BE_ApAddPercent : BuffEffect
         {
             //物理
             int nOld = property.mnAD;
-            property.mnAp += (int)(property.mnBaseAD * mnData);
+            property.mnAD += (int)(property.mnBaseAD * mnData);
             outvalue.ApAddPercent += (property.mnAD - nOld);
         }
         else
         {
             int nOld =  property.mnMAP;
-            property.mnAp += (int)(property.mnBaseMAP * mnData);
+            property.mnMAP += (int)(property.mnBaseMAP * mnData);
             outvalue.ApAddPercent += (property.mnMAP - nOld);
         }
   
