@@ -1,5 +1,5 @@
 /// <summary>
-/// Adds lifesteal percent on every tick, but outvalue keeps only one tick's amount.
+/// Adds lifesteal percent on every tick, and outvalue keeps the total added.
 /// </summary>
 public class BE_SuckBlood : BuffEffect
 {
@@ -11,12 +11,12 @@ public class BE_SuckBlood : BuffEffect
     {
         Property property = target.GetProperty();
         property.mnBloodPrecent += (int)mnData;
-        outvalue.SuckBlood = (int)mnData;
+        outvalue.SuckBlood += (int)mnData;
         return true;
     }
 
     /// <summary>
-    /// Takes away one tick's amount.
+    /// Takes away the total added over all ticks.
     /// </summary>
     public override void Restore(Entity target, int outflag, _BEOutputValue outvalue)
     {

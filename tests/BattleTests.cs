@@ -180,6 +180,16 @@ function heard_all() return table.concat(heard, ';') end";
         Assert.Equal(50, p.ShieldHp);
         EngineLoop.Run(300);
         Assert.Equal(0, p.ShieldHp);
+
+        // Lifesteal added over several ticks is taken away whole.
+        BE_SuckBlood suck = new BE_SuckBlood(5);
+        _BEOutputValue added = new _BEOutputValue();
+        int flag = 0;
+        for (int i = 0; i < 3; i++)
+            suck.DoTick(soldier, ref flag, added);
+        Assert.Equal(15, p.mnBloodPrecent);
+        suck.Restore(soldier, flag, added);
+        Assert.Equal(0, p.mnBloodPrecent);
     }
 
     [Fact]
