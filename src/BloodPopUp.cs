@@ -78,6 +78,8 @@ public class BloodPopUp : MonoBehaviour {
                 goNum = (GameObject)GameObject.Instantiate(goNumTemplate);
             }
             goNum.SetActive(true);
+            Color numColor = goNum.GetComponent<UISprite>().color;
+            goNum.GetComponent<UISprite>().color = new Color(numColor.r, numColor.g, numColor.b, 1.0f);
             goNum.transform.parent = goBlood.transform;
             goNum.transform.localPosition = Vector3.zero;
             goNum.transform.localScale = Vector3.one;
@@ -111,6 +113,11 @@ public class BloodPopUp : MonoBehaviour {
         if (bloodType == "r")
         {
             MoveBlood(goBlood);
+        }
+        else
+        {
+            // Damage containers go away once their digits' 1s + 1s scale tweens have run.
+            GameObject.Destroy(goBlood, 2.0f);
         }
     }
 

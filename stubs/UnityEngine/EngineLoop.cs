@@ -23,6 +23,7 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
         internal static readonly List<Object> s_pendingDestroy = new List<Object>();
+        internal static readonly List<(Object obj, double due)> s_delayedDestroy = new List<(Object, double)>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly Dictionary<int, Action> s_levels = new Dictionary<int, Action>();
         internal static int s_buildingAsset;    // > 0 while Resources builds a prefab asset
@@ -139,6 +140,7 @@ namespace UnityEngine
 
         static void CarryOutDestroys()
         {
+            foreach (var d in s_delayedDestroy.FindAll(d => s_time + 1e-6 >= d.due)) { s_delayedDestroy.Remove(d); Object.Destroy(d.obj); }
             while (s_pendingDestroy.Count > 0)
             {
                 var list = s_pendingDestroy.ToArray();
@@ -174,6 +176,7 @@ namespace UnityEngine
             s_behaviours.Clear();
             s_invokes.Clear();
             s_coroutines.Clear();
+            s_delayedDestroy.Clear();
             s_loadedLevel = index;
             build();
         }

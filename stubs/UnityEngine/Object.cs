@@ -52,6 +52,9 @@ namespace UnityEngine
             EngineLoop.s_pendingDestroy.Add(obj);
         }
 
+        // Destroyed at the end of the first frame that starts t seconds from now or later.
+        public static void Destroy(Object obj, float t) => EngineLoop.s_delayedDestroy.Add((obj, EngineLoop.s_time + t));
+
         public static void DestroyImmediate(Object obj)
         {
             if (!Alive(obj)) return;
