@@ -74,12 +74,12 @@ public class BuffTarget
         Config.SkillConfig skillDB = mOwner.GetBuffDB();
         if (null != skillDB && !mbFetched)
         {
+            mAllTargets.Clear();
             if (skillDB.TargetBase == 1)
             {
                 if (skillDB.TargetDesc == 1)
                 {
-                    // Adds to the list without clearing it first, so every timer refresh adds
-                    // another entry.
+                    // Adds the caster to the list, which is cleared at the start of each fetch.
                     mAllTargets.Add(mSelactor);
                 }
                 else if (skillDB.TargetDesc == 2)
