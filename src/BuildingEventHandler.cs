@@ -97,10 +97,14 @@ public class BuildingEventHandler : MonoBehaviour
             return;
         }
 
+        isDragBuilding = false;
         Building building = HitBuildingTest(pos);
 
-        // Unlike the other handlers, this does not check for a null hit, so a drag that starts off
-        // a building throws here.
+        // A drag that starts off the selected building does not begin a building drag.
+        if (building == null || building != mSelBuilding)
+        {
+            return;
+        }
         DragBuilding dragBuilding = (DragBuilding)building.GetComponent<DragBuilding>();
         if (dragBuilding == null)
         {
@@ -183,6 +187,11 @@ public class BuildingEventHandler : MonoBehaviour
     public void OnDragMove(Vector2 fingerPos)
     {
         if (mPauseCount > 0)
+        {
+            return;
+        }
+
+        if (!isDragBuilding || mSelBuilding == null)
         {
             return;
         }
