@@ -25,6 +25,8 @@ public class BuildingHP : MonoBehaviour
 
     void Update()
     {
+        if (objectHP == null)
+            return;
         hpUpdateTime += Time.deltaTime;
         if (hpUpdateTime > clearTime)
         {
@@ -40,8 +42,8 @@ public class BuildingHP : MonoBehaviour
     }
 
     /// <summary>
-    /// Every enable builds a fresh bar, and OnDisable never destroys it, so toggling the component
-    /// stacks copies.
+    /// Every enable builds a fresh bar, and OnDisable destroys it, so toggling the component
+    /// keeps a single copy.
     /// </summary>
     void OnEnable()
     {
@@ -70,6 +72,11 @@ public class BuildingHP : MonoBehaviour
 
     void OnDisable()
     {
+        if (objectHP != null)
+        {
+            Destroy(objectHP);
+            objectHP = null;
+        }
     }
 
     public void SetProgress(float fValue)
@@ -95,7 +102,7 @@ public class BuildingHP : MonoBehaviour
     {
         Transform anchor = owner.GetPointedAnchor("Tip");
 
-        if (anchor != null)
+        if (anchor != null && objectHP != null)
         {
             // The world anchor is projected to screen space and then into the UI camera's space,
             // so the bar follows the building across the two cameras.
