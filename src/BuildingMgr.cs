@@ -33,6 +33,7 @@ public class BuildingMgr : MonoBehaviour
     /// zero by RemoveBuildings.
     /// </summary>
     private int liveBuildings = 0;
+    private HashSet<Building> countedBuildings = new HashSet<Building>();
     public Proto.Building.Notify_BuildingInfoList dataList = null;
     private Entity mClickBuilding = null;
     private float radio = 0.0f;
@@ -57,12 +58,14 @@ public class BuildingMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// Empties the per-camp map list itself, not just each map, and always returns 0 to fit the
+    /// Empties each per-camp map while keeping the four camp slots, and always returns 0 to fit the
     /// delegate list it is registered in.
     /// </summary>
     public int Clear() {
         if (mId2BuildingPtr != null) {
-            mId2BuildingPtr.Clear();
+            foreach (Dictionary<UInt32, Building> bds in mId2BuildingPtr) {
+                bds.Clear();
+            }
         }
         if (mRandBuildings != null) {
             mRandBuildings.Clear();
@@ -209,6 +212,7 @@ public class BuildingMgr : MonoBehaviour
             if (building.GetProperty().mnHP > 0)
             {
                 ++liveBuildings;
+                countedBuildings.Add(building);
             }
 
             Dictionary<UInt32, Building> Id2BuildingPtr = mId2BuildingPtr[(int)ec];
@@ -224,11 +228,14 @@ public class BuildingMgr : MonoBehaviour
 
     public bool RemoveBuilding(EntityCamp ec, UInt32 entityid)
     {
-        --liveBuildings;
         bool ret = true;
         Building bd = GetBuilding(ec, entityid);
         if (bd != null)
         {
+            if (countedBuildings.Remove(bd))
+            {
+                --liveBuildings;
+            }
             Dictionary<UInt32, Building> Id2BuildingPtr = mId2BuildingPtr[(int)ec];
             Id2BuildingPtr.Remove(entityid);
             Destroy(bd.gameObject);
@@ -262,6 +269,7 @@ public class BuildingMgr : MonoBehaviour
         Id2BuildingPtr.Clear();
 
         liveBuildings = 0;
+        countedBuildings.Clear();
         PathAdmin.Instance.Clear();
         return ret;
     }
