@@ -27,6 +27,7 @@ public class BuildingTip : MonoBehaviour
         {
             GameObject.Destroy(objectTip);
         }
+        tipName = null;
     }
 
     public void SetTipType(string name)
@@ -57,6 +58,8 @@ public class BuildingTip : MonoBehaviour
         if (gameObj == null)
         {
             Debug.LogError("no such tip");
+            tipName = null;
+            return;
         }
 
         objectTip = GameObject.Instantiate(gameObj, Vector3.zero, Quaternion.identity) as GameObject;
