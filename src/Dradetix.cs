@@ -643,7 +643,9 @@ public class Dradetix{
 			}
 			hero.SetPosition(tb.GetPosition());
 			// 添加AI
-			AddAI(hero);
+			if (hero.gameObject.GetComponent<Fsm_Actor_Battle_Hero_Buddy>() == null) {
+				AddAI(hero);
+			}
 			if (hero != null) {
 				float scale = methodHero.scale;
 				if (scale == 0f) {
@@ -774,6 +776,9 @@ public class Dradetix{
 	private object HideHeroHP(Dictionary<object, object> data) {
 		Method.HideHeroHP methodHp = new Method.HideHeroHP(data);
 		Actor hero = ActorMgr.msInst.GetActor(BuildingMgr.msInst.GetCurrentCamp(), (uint)methodHp.id);
+		if (hero == null) {
+			return null;
+		}
 		GameObject goHero = hero.gameObject;
 		NewHHp hhp = goHero.GetComponent<NewHHp>();
 		if (hhp!=null) {
@@ -819,6 +824,9 @@ public class Dradetix{
 			}
 		} else {
 			Building tb = BuildingMgr.msInst.GetBuilding(BuildingMgr.msInst.GetCurrentCamp(), (uint)methodHero.bid);
+			if (tb == null) {
+				return null;
+			}
 			hero = ActorMgr.msInst.CreateHero(BuildingMgr.msInst.GetCurrentCamp(), methodHero.gid);
 			hero.SetPosition(tb.GetPosition());
 			if (hero != null) {
