@@ -76,12 +76,14 @@ public class Events : MonoBehaviour
 		{
 			ArrayList tList = mGameEventListeners[(int)InEvt];
 
-			// Uses an index loop so listeners added during dispatch are still called. A listener
-			// that removes itself makes the next one be skipped.
+			// Uses an index loop so listeners added during dispatch are still called. The index is
+			// re-synced after each call so listeners removed during dispatch do not cause skips.
 			for(int i=0; i<tList.Count; ++i)
 			{
 				GameEventCallBack tcb = (tList[i] as GameEventCallBack);
 				tcb(param);
+				int tIdx = tList.IndexOf(tcb);
+				i = tIdx >= 0 ? tIdx : i - 1;
 			}
 		}
 	}

@@ -38,6 +38,15 @@ public class StateAudioUiSdkReloadTimerTests
         Events.msInst.DispatchEvent(enumGameEvent.GE_UIAnimation, skill);
         Assert.Equal("EC_Buddy 7 42", TestGame.Lua("result"));
 
+        // A listener that takes itself off while the event goes out does not keep the next from it.
+        int next = 0;
+        GameEventCallBack once = null;
+        once = o => Events.msInst.RemoveEventListener(enumGameEvent.GE_UIAnimation, once);
+        Events.msInst.AddEventListener(enumGameEvent.GE_UIAnimation, once);
+        Events.msInst.AddEventListener(enumGameEvent.GE_UIAnimation, o => next++);
+        Events.msInst.DispatchEvent(enumGameEvent.GE_UIAnimation, skill);
+        Assert.Equal(1, next);
+
         // Each of the eight states can follow another.
         TestGame.Call("Method.SetGameState", TestGame.Args("state", "GS_Arena"));
         Assert.Equal(enumGameState.GS_Arena, State.msInst.GetGameState());
