@@ -10,8 +10,8 @@ public class FightHelper : MonoBehaviour
     {
         // Penalty grows with the square of the reputation gap. With a setting of 10000 and a gap
         // of 100: 1 - 100²·10000/1e8 = 0.
-        float rate =1-festDValue *festDValue* Config.Setting[(int)SettingCfgEnum.FestRate].Value / 100000000f;
-        return rate;
+        float rate =1-(float)festDValue *festDValue* Config.Setting[(int)SettingCfgEnum.FestRate].Value / 100000000f;
+        return Mathf.Clamp01(rate);
 
     }
     public static int WinRobGold(int goldStorageNum, int goldProducerNum, int festDValue)

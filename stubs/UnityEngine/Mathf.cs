@@ -18,7 +18,8 @@ namespace UnityEngine
         public static float Pow(float f, float p) => (float)Math.Pow(f, p);
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Cos(float f) => (float)Math.Cos(f);
-        internal static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
+        public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
+        public static float Clamp01(float v) => Clamp(v, 0f, 1f);
     }
 
     // One seeded generator (seed 0 at start, so that runs repeat); setting seed restarts the sequence.
