@@ -54,6 +54,14 @@ public class FrameAnimation : MonoBehaviour
         play.Pause();
     }
 
+    void OnDestroy()
+    {
+        if (play.time != null)
+        {
+            play.time.Dispose();
+        }
+    }
+
     public void Restart()
     {
         play.Restart();
@@ -174,8 +182,13 @@ public class PlayAnimation
         {
             Speed = 3;
         }
-        count = GetLoopFrameValue;
-        // Each Play creates a new timer; any earlier timer is not stopped here.
+        count = 0;
+        // Each Play creates a new timer; any earlier timer is stopped and disposed first.
+        if (time != null)
+        {
+            time.Elapsed -= time_Elapsed;
+            time.Dispose();
+        }
         time = new System.Timers.Timer(Speed*10);
         TimePlay();
         // The handler is attached after TimePlay has enabled the timer. It runs on a thread-pool
