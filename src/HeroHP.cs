@@ -33,6 +33,8 @@ public class HeroHP : MonoBehaviour
 	/// </summary>
 	void  Update()
     {
+        if (spriteHP == null || hp2Object == null)
+            return;
         if (spriteHP.width < hp2Object.width)
             hp2Object.width = hp2Object.width - 1;
     }
