@@ -6,9 +6,10 @@ using System.Collections.Generic;
 public class MessageUI:UIWin
 {
     /// <summary>
-    /// Keyed by Time.time when added, so two messages in the same frame throw on Add.
+    /// Keyed by Time.time when added, moved to the next float up if that key is already taken.
     /// </summary>
     static Dictionary<float, GameObject> lsMsg = new Dictionary<float, GameObject>();
+    static HashSet<float> hiding = new HashSet<float>();
     public GameObject ItemTemplate;
     int id=0;
     /// <summary>
@@ -22,6 +23,12 @@ public class MessageUI:UIWin
         {
             lsMsg.Clear();
         }
+        hiding.Clear();
+    }
+    private static float NextKey(float key)
+    {
+        int bits = System.BitConverter.ToInt32(System.BitConverter.GetBytes(key), 0);
+        return System.BitConverter.ToSingle(System.BitConverter.GetBytes(bits + 1), 0);
     }
     public void ShowInfo(string msg, float r = 1,float g=0,float b=0,int showTime=2)
     {
@@ -37,7 +44,9 @@ public class MessageUI:UIWin
                 HideInfo(l);
             }
         }
-        lsMsg.Add(Time.time, obj);
+        float key = Time.time;
+        while (lsMsg.ContainsKey(key)) key = NextKey(key);
+        lsMsg.Add(key, obj);
         id++;
         obj.GetComponent<UILabel>().text =msg;
         obj.GetComponent<UILabel>().color = new Color(r, g, b);
@@ -78,8 +87,7 @@ public class MessageUI:UIWin
                 if (Time.time - l > ShowTime)
                 {
 
-                    // This can start the same fade again on later frames until the entry is
-                    // removed.
+                    // A fade already running for this entry is not started again.
                     HideInfo(l);
                 }
             }
@@ -91,6 +99,7 @@ public class MessageUI:UIWin
     }
     void HideInfo(float time)
     {
+        if (!hiding.Add(time)) return;
 
         GameObject go = lsMsg[time];
         StartCoroutine(Hide(go, time));
@@ -113,6 +122,7 @@ public class MessageUI:UIWin
             Destroy(go);
         }
         lsMsg.Remove(id);
+        hiding.Remove(id);
   
     }
 }

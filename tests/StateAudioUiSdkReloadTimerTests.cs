@@ -128,6 +128,9 @@ public class StateAudioUiSdkReloadTimerTests
         // A closed message window opens again for the next message.
         TestGame.Call("Method.NotifyMsg", TestGame.Args("msg", "Again", "time", 1.0));
         Assert.Contains(ui.Find("MessageUI").GetComponentsInChildren<UILabel>(), l => l.text == "Again");
+        // A second message in the same frame shows beside it.
+        TestGame.Call("Method.NotifyMsg", TestGame.Args("msg", "Twice", "time", 1.0));
+        Assert.Contains(ui.Find("MessageUI").GetComponentsInChildren<UILabel>(), l => l.text == "Twice");
     }
 
     [Fact]
