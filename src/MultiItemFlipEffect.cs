@@ -29,8 +29,8 @@ public class MultiItemFlipEffect : MonoBehaviour
         var parentTrans = this.transform;
         for (int i = 0; i < itemNum; ++i )        
         {
-            // Adds the first ten children to listDest a second time; listSrc stays empty.
-            listDest.Add(heroGrid.GetChild(i));
+            // Adds the first ten children of this transform to listSrc.
+            listSrc.Add(parentTrans.GetChild(i));
         }
     }
 
