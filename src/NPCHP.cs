@@ -36,6 +36,8 @@ public class NPCHP : MonoBehaviour
 	/// </summary>
 	void  Update()
 	{
+		if (objectHP == null)
+			return;
 		hpUpdateTime += Time.deltaTime;
 		if (hpUpdateTime > clearTime)
 		{
@@ -76,10 +78,16 @@ public class NPCHP : MonoBehaviour
 	 }
 	 
 	/// <summary>
-	/// The bar object is left in place here.
+	/// The bar object is destroyed here; OnEnable builds a new one.
 	/// </summary>
 	void OnDisable()
 	{
+		if (objectHP != null)
+		{
+			Destroy(objectHP);
+			objectHP = null;
+		}
+		hpParent = null;
 	}
 	
 	/// <summary>
