@@ -33,7 +33,7 @@ public class NewBHp : MonoBehaviour
     }
     void OnEnable()
     {
-        if (SDKMain.msInst == null)
+        if (SDKMain.msInst == null || objectHP != null)
         {
             return;
         }
@@ -71,7 +71,8 @@ public class NewBHp : MonoBehaviour
     }
     void Hide()
     {
-        objectHP.SetActive(false);
+        if (objectHP != null)
+            objectHP.SetActive(false);
     }
     void Show()
     {
