@@ -36,6 +36,11 @@ public class NewHHp : MonoBehaviour
             return;
         }
 
+        if (objectHP != null)
+        {
+            return;
+        }
+
         GameObject hpPrefab = SDKMain.msInst.LoadRes("UI/Prefab/NewHHp") as GameObject;
         objectHP = Instantiate(hpPrefab, Vector3.zero, Quaternion.identity) as GameObject;
         objectHP.transform.parent = owner.anchorRoot.transform.FindChild("Head").transform;
