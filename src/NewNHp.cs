@@ -32,6 +32,11 @@ public class NewNHp : MonoBehaviour
     }
     void OnEnable()
     {
+        if (objectHP != null)
+        {
+            return;
+        }
+
         if (SDKMain.msInst == null)
         {
             return;
