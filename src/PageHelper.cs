@@ -26,12 +26,15 @@ public class PageHelper : UIWin
     //启动初始台
     public void Init(int maxCount, int showCount,Action< object >call)
     {
-        // page is not reset, so a new Init keeps the old page number. Old dots are not destroyed
-        // either.
+        // page is not reset, so a new Init keeps the old page number, kept within the new page
+        // count. Old dots are destroyed.
+        if (lsPoint != null)
+            foreach (GameObject old in lsPoint) GameObject.Destroy(old);
         lsPoint = new List<GameObject>();
         mCall = call;
         // Rounds up: 25 items at 10 per page gives 3 pages. showCount 0 divides by zero.
         totalPage = Mathf.CeilToInt(maxCount * 1f / showCount);
+        page = Mathf.Clamp(page, 1, Mathf.Max(totalPage, 1));
         if (totalPage > 1)
         {
             this.gameObject.SetActive(true);
