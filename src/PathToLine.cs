@@ -77,8 +77,8 @@ public class PathToLine : MonoBehaviour
         GetLineMath(point1, point2);//y = ax + b;
         // The step count is the distance divided by gap, rounded up. For example, dx = 6 with gap
         // 2.56 gives 6 / 2.56 = 2.34, which rounds up to 3 steps.
-        pointCountX = Mathf.Abs(Mathf.CeilToInt((point2.x - point1.x) / gap));
-        pointCountY = Mathf.Abs(Mathf.CeilToInt((point2.y - point1.y) / gap));
+        pointCountX = Mathf.CeilToInt(Mathf.Abs(point2.x - point1.x) / gap);
+        pointCountY = Mathf.CeilToInt(Mathf.Abs(point2.y - point1.y) / gap);
         // Stepping along the longer axis keeps samples no more than gap apart along that axis. If
         // start equals end, pointCount is 0 and the array holds only one element, which the last
         // assignment writes.
@@ -94,8 +94,8 @@ public class PathToLine : MonoBehaviour
                 flag = point1.y - point2.y > 0 ? -1 : 1;
                 y = point1.y + gap * i * flag;
                 // With a slope of 0 the line is horizontal, so this branch is not reached then. If
-                // dx is 0 the slope becomes infinite and x resolves to 0 here.
-                x = a != 0 ? (y - b) / a : 0;
+                // dx is 0 the slope is infinite and the line keeps the start's x.
+                x = float.IsInfinity(a) ? point1.x : (a != 0 ? (y - b) / a : 0);
             }
             else
             {
