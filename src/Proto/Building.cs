@@ -453,7 +453,7 @@ namespace Building {
 					// unchanged.
 					if (value == null) {
 						d["building_info_list"] = null;
-					} else  if (value.Count > 0){
+					} else {
 						var _value_map = new System.Collections.Generic.Dictionary<object, object>();
 						for (var i = 0; i < value.Count; i++) {
 							// Only each item's d is stored, so later edits to those dictionaries
