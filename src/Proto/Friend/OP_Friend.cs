@@ -488,7 +488,7 @@ namespace Proto.Friend
 						// returns early.
 						d["friend_list"] = null;
 					}
-					else if (value.Count > 0)
+					else
 					{
 						Dictionary<object, object> vdicm = new Dictionary<object, object>();
 						for (int i = 0; i < value.Count; i++)
