@@ -108,8 +108,8 @@ namespace Proto
 						}
 						else
 						{
-							// An empty list writes nothing, so whatever "report_list" held before
-							// stays in d.
+							// An empty list is stored as an empty map, replacing whatever
+							// "report_list" held before.
 							if(value.Count>0)
 							{
 								Dictionary<object, object> _tmp;
@@ -121,6 +121,10 @@ namespace Proto
 									_tmp[_i+1]=value[_i].d;
 								}
 								this.d["report_list"] = _tmp;
+							}
+							else
+							{
+								this.d["report_list"] = new Dictionary<object, object>();
 							}
 						}
 					}
