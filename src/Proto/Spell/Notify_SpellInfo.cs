@@ -485,7 +485,7 @@ namespace Proto.Spell
                         // Null stores a null entry, which later reads treat the same as no list.
                         d["spell_base_info_list"] = null;
                     }
-                    else if (value.Count > 0)
+                    else
                     {
                         Dictionary<object, object> vList = new Dictionary<object, object>();
                         for (int i = 0; i < value.Count; ++i)
@@ -564,7 +564,7 @@ namespace Proto.Spell
                     {
                         d["spell_in_spellfactory_list"] = null;
                     }
-                    else if (value.Count > 0)
+                    else
                     {
                         Dictionary<object, object> vList = new Dictionary<object, object>();
                         for (int i = 0; i < value.Count; ++i)
@@ -641,7 +641,7 @@ namespace Proto.Spell
                     {
                         d["spell_info_list"] = null;
                     }
-                    else if (value.Count > 0)
+                    else
                     {
                         Dictionary<object, object> vList = new Dictionary<object, object>();
                         for (int i = 0; i < value.Count; ++i)
