@@ -131,6 +131,7 @@ public class QuickPager : MonoBehaviour {
         m_maxPage = maxPage;
         // Zero pages or no callback means no setup; the caller sees false.
         if (m_maxPage == 0) return false;
+        if (m_nowPage >= m_maxPage) m_nowPage = m_maxPage - 1;
 
         m_nextPageFun = nextPageFun;
         if (m_nextPageFun == null) { return false; }
