@@ -53,6 +53,18 @@ public class ServerRequestTests
     }
 
     [Fact]
+    public void AServerNameThatDoesNotResolveFailsTheConnection()
+    {
+        PlayerPrefs.SetString("GameServer", "tcp://nohost.invalid:8300");
+        TestGame.Start();
+        PlayerPrefs.SetString("GameServer", "tcp://127.0.0.1:8300");
+        EngineLoop.Run(3);
+
+        Assert.Equal(CONNECT_STATUS.CONNECT_FAIL, IClt2Srv.msInst.conn.Status);
+        Assert.DoesNotContain("[Error]", TestGame.Log.ToString());
+    }
+
+    [Fact]
     public void HandlersAreReplacedAddedAndDeleted()
     {
         TestGame.Start();

@@ -74,7 +74,9 @@ namespace SDK
             // Built once per Connect and resent unchanged by Tick.
             m_logic_conn_data = GenConnectionData(cfg);
 
-            Status = CONNECT_STATUS.SOCKET_CONNECTING;
+            // A transport that could not be opened (the manager returns null) fails the session.
+            Status = m_gameconn == null ? CONNECT_STATUS.CONNECT_FAIL : CONNECT_STATUS.SOCKET_CONNECTING;
+            m_timeout = TimeSpan.Zero;
             if (cfg.Contains("timeout"))
             {
                 // Values come in as boxed doubles, so the cast goes through double; timeout is in
@@ -96,6 +98,14 @@ namespace SDK
         /// </summary>
         public void Tick()
         {
+            if ((Status == CONNECT_STATUS.SOCKET_CONNECTING || Status == CONNECT_STATUS.LOGIC_CONNECTING)
+             && m_timeout != TimeSpan.Zero
+             && m_timeout < new TimeSpan(DateTime.Now.Ticks))
+            {
+                Status = CONNECT_STATUS.CONNECT_FAIL;
+                return;
+            }
+
             switch (Status)
             {
                 case CONNECT_STATUS.SOCKET_CONNECTING:
