@@ -336,6 +336,7 @@ namespace SDK
 			catch (Exception e)
 			{
 				Lua.printstr(e.ToString());
+				mConnectState = EConnectState.ConnectFailed;
 			}
 			
 		}
@@ -348,7 +349,7 @@ namespace SDK
 		//消息发送
 		public void SendTick()
 		{
-			if (mConnectState != EConnectState.ConnectOk)
+			if (mConnectState != EConnectState.ConnectOk || mSock == null)
 			{
 				return;
 			}
