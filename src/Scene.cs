@@ -978,8 +978,7 @@ public class Scene : MonoBehaviour, IPathOn
 	}
 
 	/// <summary>
-	/// Actors are taken only from the camp whose numeric value equals stand, while buildings come
-	/// from all camps.
+	/// Actors and buildings are taken from all camps and filtered by stand.
 	/// </summary>
 	public List<Entity> SearchAll(EntityCamp camp, int stand, int targettype)
 	{
@@ -992,13 +991,15 @@ public class Scene : MonoBehaviour, IPathOn
 				mTempTargets.Add(item);
 			}
 		}
-		EntityCamp camp2 = (EntityCamp)stand;
-		List<Actor> actors = ActorMgr.msInst.GetActors(camp2);
-		foreach (Actor item2 in actors)
+		for (EntityCamp camp2 = EntityCamp.EC_Buddy; camp2 < EntityCamp.EC_Number; ++camp2)
 		{
-			if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(camp, item2.GetSelfCamp(), stand) && CheckType(item2, targettype))
+			List<Actor> actors = ActorMgr.msInst.GetActors(camp2);
+			foreach (Actor item2 in actors)
 			{
-				mTempTargets.Add(item2);
+				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(camp, item2.GetSelfCamp(), stand) && CheckType(item2, targettype))
+				{
+					mTempTargets.Add(item2);
+				}
 			}
 		}
 		return mTempTargets;

@@ -208,6 +208,8 @@ function heard_all() return table.concat(heard, ';') end";
         EngineLoop.Run(45);
         Fsm_Building_Battle fsm = tower.GetComponent<Fsm_Building_Battle>();
         Assert.Same(Attacker(201), fsm.GetTarget());
+        // A whole-field search for every side (stand 0) takes the units of all camps.
+        Assert.Contains(Attacker(203), Scene.msInst.SearchAll(EntityCamp.EC_Buddy, 0, 0));
 
         Attacker(201).DoHurt(1000);
         EngineLoop.Run(45);
