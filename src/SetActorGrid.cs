@@ -36,9 +36,9 @@ public class SetActorGrid
         // is removed from the grid's own list.
         List<Actor> gridActor = sGrid.GetActors();
         gridActor.Remove(actor);
-        // After the actor itself is removed, this check needs at least two other actors in the
-        // cell, not just one.
-        if (gridActor.Count > 1 && null != gridActor[0])//如果该格子里面有人
+        // After the actor itself is removed, this check needs at least one other actor in the
+        // cell.
+        if (gridActor.Count > 0 && null != gridActor[0])//如果该格子里面有人
         {
             //判断移动目标的面向，方向的相反方向夹着最小格子
             Vector3 v = actor.GetPosition() - gridActor[0].GetPosition();
