@@ -463,19 +463,18 @@ public class StageAttack_ThrowOut : IAttackStage,IThrower
         }
 
 
-        Events.msInst.AddEventListener(enumGameEvent.GE_ClearEffect, new GameEventCallBack(ClearEffect));
     }
 
     /// <summary>
-    /// The listener added in the constructor is removed here using a new delegate built from the
-    /// same method. Until this finalizer runs, Events still refers to this object.
+    /// The clear-effect listener is registered only while a projectile is in flight and removed
+    /// when the projectile is destroyed, so Events does not keep this object alive.
     /// </summary>
     ~StageAttack_ThrowOut()
     {
 
         pThrowOutTrace = null;
 
-        Events.msInst.RemoveEventListener(enumGameEvent.GE_ClearEffect, new GameEventCallBack(ClearEffect));
+        RemoveClearEffectListener();
     }
     public void EnterStage(Entity attacker, Entity selActor, Vector3 selPos)
     {
@@ -627,6 +626,12 @@ public class StageAttack_ThrowOut : IAttackStage,IThrower
         if (mThrowOutEffectGo != null && mSelActor != null)
         {
 
+            if (!mbClearEffectListening)
+            {
+                mbClearEffectListening = true;
+                Events.msInst.AddEventListener(enumGameEvent.GE_ClearEffect, new GameEventCallBack(ClearEffect));
+            }
+
             pThrowOutTrace.EnterStage(this, mThrowOutEffectGo.transform.position, mSelPos, mSelActor, mThrowOutEffectGo, 1);
 
         }
@@ -696,6 +701,17 @@ public class StageAttack_ThrowOut : IAttackStage,IThrower
     {
 
         GameObject.Destroy(mThrowOutEffectGo);
+
+        RemoveClearEffectListener();
+    }
+
+    private void RemoveClearEffectListener()
+    {
+        if (mbClearEffectListening)
+        {
+            mbClearEffectListening = false;
+            Events.msInst.RemoveEventListener(enumGameEvent.GE_ClearEffect, new GameEventCallBack(ClearEffect));
+        }
     }
 
     private void DestroyHitonEffect()
@@ -730,6 +746,7 @@ public class StageAttack_ThrowOut : IAttackStage,IThrower
     string msAttackMusic;
     float mfDelayBeginEffect;
     GameObject mThrowOutEffectGo;
+    bool mbClearEffectListening;
     string msThrowOutEffectAnchor;
     GameObject mHitonEffectGo;
 }
