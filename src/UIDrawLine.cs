@@ -76,7 +76,7 @@ public class UIDrawLine : MonoBehaviour
             {
                 y = point1.y - gap * i;
                 // Steep lines step along y and solve x from the line equation.
-                x = this.a == 0 ? 0 : (y - this.b) / this.a;
+                x = float.IsInfinity(this.a) ? point1.x : (this.a == 0 ? 0 : (y - this.b) / this.a);
             }
             else
             {
