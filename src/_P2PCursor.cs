@@ -214,6 +214,7 @@ public class ThrowOut_P2PCurve : IThrowOutTrace
 	System.Collections.Generic.List<_P2PCurve> mP2PCurves;
 
 	GameEventCallBack mGameEventCallBack;
+	bool mbListening;
 
 	public ThrowOut_P2PCurve(enumThrowOutFixType fixtype, int bezier, float speed)
 	{
@@ -222,10 +223,11 @@ public class ThrowOut_P2PCurve : IThrowOutTrace
 		mfFlySpeed = speed;
 		mP2PCurves = new System.Collections.Generic.List<_P2PCurve>();
 
-		// Listens for the per-frame event. Removal happens only in the finalizer, so the callback
-		// keeps this object reachable until the event table is cleared.
+		// Listens for the per-frame event only while curves are in flight; the listener is removed
+		// once all curves are idle and added again on the next launch.
 		mGameEventCallBack = new GameEventCallBack(Update);
 		Events.msInst.AddEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+		mbListening = true;
 	}
 	~ThrowOut_P2PCurve()
 	{
@@ -261,6 +263,11 @@ public class ThrowOut_P2PCurve : IThrowOutTrace
 
 		curve.Init(menumThrowOutFixType, mBezier, mfFlySpeed, begin, end, target, throwee, seq);
 		mThrower = thrower;
+		if (!mbListening)
+		{
+			Events.msInst.AddEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+			mbListening = true;
+		}
 	}
 
 	//到达
@@ -285,6 +292,21 @@ public class ThrowOut_P2PCurve : IThrowOutTrace
 			{
 				Arriving(it.Seq(), it.Pos());
 			}
+		}
+
+		bool busy = false;
+		foreach (_P2PCurve it in mP2PCurves)
+		{
+			if (it.GetState() == enumP2PCurveState.P2P_Busy)
+			{
+				busy = true;
+				break;
+			}
+		}
+		if (!busy && mbListening)
+		{
+			Events.msInst.RemoveEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+			mbListening = false;
 		}
 	}
 }

@@ -161,6 +161,7 @@ public class ThrowOut_P2PLine : IThrowOutTrace
 	System.Collections.Generic.List<_P2PLine> mP2PLines;
 
 	GameEventCallBack mGameEventCallBack;
+	bool mbListening;
 
 	public ThrowOut_P2PLine(enumThrowOutFixType fixtype, float speed)
 	{
@@ -168,8 +169,11 @@ public class ThrowOut_P2PLine : IThrowOutTrace
 		mfFlySpeed = speed;
 		mP2PLines = new System.Collections.Generic.List<_P2PLine>();
 
+		// Listens for the per-frame event only while lines are in flight; the listener is removed
+		// once all lines are idle and added again on the next launch.
 		mGameEventCallBack = new GameEventCallBack(Update);
 		Events.msInst.AddEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+		mbListening = true;
 	}
 	~ThrowOut_P2PLine()
 	{
@@ -205,6 +209,11 @@ public class ThrowOut_P2PLine : IThrowOutTrace
 
 		line.Init(menumThrowOutFixType, mfFlySpeed, begin, end, target, throwee, seq);
 		mThrower = thrower;
+		if (!mbListening)
+		{
+			Events.msInst.AddEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+			mbListening = true;
+		}
 	}
 
 	//到达
@@ -227,6 +236,21 @@ public class ThrowOut_P2PLine : IThrowOutTrace
 			{
 				Arriving(mP2PLines[i].Seq(), mP2PLines[i].Pos());
 			}
+		}
+
+		bool busy = false;
+		foreach (_P2PLine it in mP2PLines)
+		{
+			if (it.GetState() == enumP2PLineState.P2P_Busy)
+			{
+				busy = true;
+				break;
+			}
+		}
+		if (!busy && mbListening)
+		{
+			Events.msInst.RemoveEventListener(enumGameEvent.GE_Update, mGameEventCallBack);
+			mbListening = false;
 		}
 	}
 }
