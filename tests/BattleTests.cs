@@ -180,6 +180,16 @@ function heard_all() return table.concat(heard, ';') end";
         Assert.Equal(50, p.ShieldHp);
         EngineLoop.Run(300);
         Assert.Equal(0, p.ShieldHp);
+
+        // Lifesteal added over several ticks is taken away whole.
+        BE_SuckBlood suck = new BE_SuckBlood(5);
+        _BEOutputValue added = new _BEOutputValue();
+        int flag = 0;
+        for (int i = 0; i < 3; i++)
+            suck.DoTick(soldier, ref flag, added);
+        Assert.Equal(15, p.mnBloodPrecent);
+        suck.Restore(soldier, flag, added);
+        Assert.Equal(0, p.mnBloodPrecent);
     }
 
     [Fact]
@@ -198,6 +208,8 @@ function heard_all() return table.concat(heard, ';') end";
         EngineLoop.Run(45);
         Fsm_Building_Battle fsm = tower.GetComponent<Fsm_Building_Battle>();
         Assert.Same(Attacker(201), fsm.GetTarget());
+        // A whole-field search for every side (stand 0) takes the units of all camps.
+        Assert.Contains(Attacker(203), Scene.msInst.SearchAll(EntityCamp.EC_Buddy, 0, 0));
 
         Attacker(201).DoHurt(1000);
         EngineLoop.Run(45);

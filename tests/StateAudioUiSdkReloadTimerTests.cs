@@ -38,6 +38,15 @@ public class StateAudioUiSdkReloadTimerTests
         Events.msInst.DispatchEvent(enumGameEvent.GE_UIAnimation, skill);
         Assert.Equal("EC_Buddy 7 42", TestGame.Lua("result"));
 
+        // A listener that takes itself off while the event goes out does not keep the next from it.
+        int next = 0;
+        GameEventCallBack once = null;
+        once = o => Events.msInst.RemoveEventListener(enumGameEvent.GE_UIAnimation, once);
+        Events.msInst.AddEventListener(enumGameEvent.GE_UIAnimation, once);
+        Events.msInst.AddEventListener(enumGameEvent.GE_UIAnimation, o => next++);
+        Events.msInst.DispatchEvent(enumGameEvent.GE_UIAnimation, skill);
+        Assert.Equal(1, next);
+
         // Each of the eight states can follow another.
         TestGame.Call("Method.SetGameState", TestGame.Args("state", "GS_Arena"));
         Assert.Equal(enumGameState.GS_Arena, State.msInst.GetGameState());
@@ -119,6 +128,9 @@ public class StateAudioUiSdkReloadTimerTests
         // A closed message window opens again for the next message.
         TestGame.Call("Method.NotifyMsg", TestGame.Args("msg", "Again", "time", 1.0));
         Assert.Contains(ui.Find("MessageUI").GetComponentsInChildren<UILabel>(), l => l.text == "Again");
+        // A second message in the same frame shows beside it.
+        TestGame.Call("Method.NotifyMsg", TestGame.Args("msg", "Twice", "time", 1.0));
+        Assert.Contains(ui.Find("MessageUI").GetComponentsInChildren<UILabel>(), l => l.text == "Twice");
     }
 
     [Fact]
