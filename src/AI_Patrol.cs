@@ -93,7 +93,7 @@ public class AI_Patrol : IAi
 	{
 		// Reseeds the global UnityEngine.Random on every call from Utility's seed, which also
 		// affects any other user of Random.
-		Random.seed				= (int)Utility.msInst.RequestSeed();
+		Random.seed				= Utility.msInst.RequestSeed();
 		// A negative radius flips the direction, so points fall anywhere within mfRadius of the
 		// centre.
 		float fRandRadius		= (float)Random.Range(-mfRadius, mfRadius);

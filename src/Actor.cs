@@ -175,7 +175,7 @@ public class Actor : Entity
 
     public override Property GetProperty ()
     {
-        return mAProperty as Property;
+        return mAProperty;
     }
 
     public void InitActor(EntityCamp ec, uint entityid, ActorType at ,AProperty prop)

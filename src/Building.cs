@@ -162,7 +162,7 @@ public class Building : Entity {
             }
 
             mCurSGrid = tempSGrid;
-            sgs = Scene.msInst.GetSGrids_BL((int)tempGridPosX, (int)tempGridPosY, mBProperty.grassSize);
+            sgs = Scene.msInst.GetSGrids_BL(tempGridPosX, tempGridPosY, mBProperty.grassSize);
             foreach(SGrid sg in sgs) {
                 sg.SetBuilding(this);
             }

@@ -105,7 +105,7 @@ public class BuildingEventHandler : MonoBehaviour
         {
             return;
         }
-        DragBuilding dragBuilding = (DragBuilding)building.GetComponent<DragBuilding>();
+        DragBuilding dragBuilding = building.GetComponent<DragBuilding>();
         if (dragBuilding == null)
         {
             return;
@@ -125,7 +125,7 @@ public class BuildingEventHandler : MonoBehaviour
 
     public void OnDragBegin(Vector2 pos, Building building)
     {
-        DragBuilding dragBuilding = (DragBuilding)building.GetComponent<DragBuilding>();
+        DragBuilding dragBuilding = building.GetComponent<DragBuilding>();
         if (dragBuilding == null)
         {
             return;
@@ -176,7 +176,7 @@ public class BuildingEventHandler : MonoBehaviour
         Building building = HitBuildingTest(fingerPos);
         if (building != null)
         {
-            SelectBuilding selBd = ((SelectBuilding)building.GetComponent<SelectBuilding>());
+            SelectBuilding selBd = building.GetComponent<SelectBuilding>();
             if (selBd != null && !selBd.IsSelected())
             {
                 SetSelectBuilding(building);
@@ -211,9 +211,9 @@ public class BuildingEventHandler : MonoBehaviour
         // Only the temp grid moves while dragging; SetGrid commits it when the drag ends on a free
         // spot or when the selection is cancelled.
         mSelBuilding.TempSetGrid(dragingBuildingGrid);
-        if (null != ((DragBuilding)(mSelBuilding.GetComponent<DragBuilding>())))
+        if (null != mSelBuilding.GetComponent<DragBuilding>())
         {
-            ((DragBuilding)(mSelBuilding.GetComponent<DragBuilding>())).OnDragging(
+            mSelBuilding.GetComponent<DragBuilding>().OnDragging(
             mSelBuilding.CanSetGrid(dragingBuildingGrid));
         }
 
@@ -251,9 +251,9 @@ public class BuildingEventHandler : MonoBehaviour
 
     private void EndDragExt(Building build)
     {
-        if (null != ((DragBuilding)(mSelBuilding.GetComponent<DragBuilding>())))
+        if (null != mSelBuilding.GetComponent<DragBuilding>())
         {
-            ((DragBuilding)(mSelBuilding.GetComponent<DragBuilding>())).EndDrag();
+            mSelBuilding.GetComponent<DragBuilding>().EndDrag();
             mSelBuilding.SetGrid(mSelBuilding.GetTempGrid());
         }
     }
@@ -268,8 +268,8 @@ public class BuildingEventHandler : MonoBehaviour
         if (mCollide.Raycast(Camera.main.ScreenPointToRay(fingerPos), out hit, 1000f))
         {
             // Values within 0.001 of zero are forced to exactly 0.
-            float fRow = (Math.Abs(hit.point.x) < 0.001f) ? 0 : (float)hit.point.x;
-            float fCol = (Math.Abs(hit.point.z) < 0.001f) ? 0 : (float)hit.point.z;
+            float fRow = (Math.Abs(hit.point.x) < 0.001f) ? 0 : hit.point.x;
+            float fCol = (Math.Abs(hit.point.z) < 0.001f) ? 0 : hit.point.z;
 
             fRow /= Scene.GridSize;
             fCol /= Scene.GridSize;
@@ -315,9 +315,9 @@ public class BuildingEventHandler : MonoBehaviour
         Vector3 ret = Vector3.zero;
         if (mCollide.Raycast(Camera.main.ScreenPointToRay(fingerPos), out hit, 1000f))
         {
-            float x = (float)hit.point.x; 
+            float x = hit.point.x; 
             float y = 0.0f;
-            float z = (float)hit.point.z;
+            float z = hit.point.z;
 
             if (x < 0.0f)
             {
@@ -541,7 +541,7 @@ public class BuildingEventHandler : MonoBehaviour
             Transform parent = hit.transform.parent.parent.parent.parent;
             if (parent != null)
             {
-                building = (Building)(parent.GetComponent<Building>());
+                building = parent.GetComponent<Building>();
             }
             return building;
         }

@@ -59,7 +59,7 @@ public class Fsm_Actor_Idle_Hero : Fsm_Actor_Idle {
 	
 	protected override _RandTarget RandTarget() {
         //随机距离
-		Random.seed = (int)Utility.msInst.RequestSeed();
+		Random.seed = Utility.msInst.RequestSeed();
         float duration = Random.Range(mSelfSize / 2f * Scene.GridSize, (mGrassSize - 0.5f) / 2f * Scene.GridSize);
         //随机方向
 		Vector3 direction = Random.onUnitSphere;

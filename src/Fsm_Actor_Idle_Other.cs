@@ -59,7 +59,7 @@ public class Fsm_Actor_Idle_Other : Fsm_Actor_Idle {	//因为要必要的监听�
 	
 	protected override _RandTarget RandTarget() {
         //随机距离
-		Random.seed = (int)Utility.msInst.RequestSeed();
+		Random.seed = Utility.msInst.RequestSeed();
         // The same ring as for heroes: a distance between half the camp's size and half of grass
         // minus 0.5, in grid units times GridSize.
         float duration = Random.Range(mSelfSize / 2f * Scene.GridSize, (mGrassSize - 0.5f) / 2f * Scene.GridSize);

@@ -158,7 +158,7 @@ public class ResLoad : MonoBehaviour
             GameObject prefab = SDKMain.msInst.LoadRes(path, "GameObject") as GameObject;
             if (null != prefab)
             {
-                return GameObject.Instantiate(prefab as UnityEngine.Object) as GameObject;
+                return GameObject.Instantiate(prefab) as GameObject;
             }
             return null;
         }

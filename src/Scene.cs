@@ -72,7 +72,7 @@ public class Scene : MonoBehaviour, IPathOn
 		this.mTempTargets = new List<Entity>();
 		this.mOnSceneChg = OnSceneChg;
 		// Centre of the 44x44 map in world units: 2.56 * 44 / 2 = 56.32 on both x and z.
-		CenterPos = new Vector3((float)GridSize * (float)mnMaxRow / 2f, 0f, (float)GridSize * (float)mnMaxCol / 2f);
+		CenterPos = new Vector3(GridSize * (float)mnMaxRow / 2f, 0f, GridSize * (float)mnMaxCol / 2f);
 		shakeText = ResLoad.msInst.LoadText("TextConfig/ShakeSetting");
 		// Registers Clear so the shared temp lists are emptied when Lua clears its delegates.
 		SDK.Lua.delegate_clear_list.Add(new SDK.Lua.DelegateClear(Clear));
@@ -601,7 +601,7 @@ public class Scene : MonoBehaviour, IPathOn
 		int col = ToColumn(index);
 		// For example, a length of 6 gives ceil(6/2.56) = 3, so the search covers a 7x7 cell
 		// square.
-		int radiusnum = Mathf.CeilToInt(length / (float)GridSize);
+		int radiusnum = Mathf.CeilToInt(length / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
 		foreach (SGrid item in sGrids_Center)
 		{
@@ -680,7 +680,7 @@ public class Scene : MonoBehaviour, IPathOn
 		int index = ToIndex(centerpos);
 		int row = ToRow(index);
 		int col = ToColumn(index);
-		int radiusnum = Mathf.CeilToInt(radius / (float)GridSize);
+		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
 		foreach (SGrid item in sGrids_Center)
 		{
@@ -898,7 +898,7 @@ public class Scene : MonoBehaviour, IPathOn
 		int index = ToIndex(centerpos);
 		int row = ToRow(index);
 		int col = ToColumn(index);
-		int radiusnum = Mathf.CeilToInt(radius / (float)GridSize);
+		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
 		foreach (SGrid item in sGrids_Center)
 		{
@@ -942,7 +942,7 @@ public class Scene : MonoBehaviour, IPathOn
 		int index = ToIndex(centerpos);
 		int row = ToRow(index);
 		int col = ToColumn(index);
-		int radiusnum = Mathf.CeilToInt(radius / (float)GridSize);
+		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
 		foreach (SGrid item in sGrids_Center)
 		{
