@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The battle (job J7) and its numbers (J8) through Dradetix.Call on the example's scene in
+/// The battle and its numbers through Dradetix.Call on the example's scene in
 /// GS_PVE, and the rules they rest on: damage with a shield, death at 0, a buff's apply and
 /// restore, a defensive building's choice of target by range.
 /// </summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Town buildings (jobs J1-J5) through Dradetix.Call on the example's scene, and the grid rules
+/// Town buildings through Dradetix.Call on the example's scene, and the grid rules
 /// they rest on. Config ids: type * 1000 + level; positions: x * 100 + y.
 /// </summary>
 public class BuildingTests

@@ -11,7 +11,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J12: requests go to the game-server stand-in over loopback and the replies reach their callbacks.
+/// Requests go to the game-server stand-in over loopback and the replies reach their callbacks.
 /// </summary>
 public class ServerRequestTests
 {

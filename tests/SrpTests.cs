@@ -8,7 +8,7 @@ using Org.BouncyCastle.Utilities.Encoders;
 using Xunit;
 
 /// <summary>
-/// J14: the script's Srp.* calls against an SRP-6a server computation (RFC 5054 2048-bit group, SHA-1).
+/// The script's Srp:* calls against an SRP-6a server computation (RFC 5054 2048-bit group, SHA-1).
 /// </summary>
 public class SrpTests
 {

@@ -6,8 +6,8 @@ using anysdk;
 using UnityEngine;
 using Xunit;
 
-// Jobs J9 (state, events), J10 (audio), J11 (windows, messages), J15 (SDK callbacks, app events),
-// J16 (reload) and J17 (timers).
+// State and events, audio, windows and messages, SDK callbacks and app events, reload and
+// timers.
 public class StateAudioUiSdkReloadTimerTests
 {
     const string Recorder = @"

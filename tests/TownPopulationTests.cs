@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The town's population (job J6) through Dradetix.Call on the example's scene, and the path
+/// The town's population through Dradetix.Call on the example's scene, and the path
 /// library's rules it rests on, reached through an actor's PathFinding on the scene's grid.
 /// </summary>
 public class TownPopulationTests
