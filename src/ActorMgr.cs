@@ -17,7 +17,7 @@ public class ActorMgr : MonoBehaviour {
 		msInst = this;
 		// Four camp slots are created here. Every lookup indexes this list by (int)camp, so a camp
 		// value of 4 or more would go out of range.
-		for(int i = 0; i < 4; i++) {
+		for(int i = 0; i < (int)EntityCamp.EC_Number; i++) {
 			mId2ActorPtr.Insert(i, new Dictionary<uint, Actor>());
 		}
 
@@ -63,7 +63,7 @@ public class ActorMgr : MonoBehaviour {
 		Actor actor = null;
 		// Camps are searched in index order and the first match wins. If the same id exists in two
 		// camps, the lower camp index is the one returned.
-		for(int i = 0; i < 4; i++) {
+		for(int i = 0; i < (int)EntityCamp.EC_Number; i++) {
 			actor = GetActor((EntityCamp)i, entityid);
 			if (actor != null) {
 				break;
@@ -123,7 +123,7 @@ public class ActorMgr : MonoBehaviour {
 
 	public T GetActor<T>(uint entityid) where T : Actor {
 		Actor actor = null;
-		for(int i = 0; i < 4; i++) {
+		for(int i = 0; i < (int)EntityCamp.EC_Number; i++) {
 			actor = GetActor((EntityCamp)i, entityid);
 			if (actor != null) {
 				break;

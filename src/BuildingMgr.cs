@@ -42,7 +42,7 @@ public class BuildingMgr : MonoBehaviour
     {
         msInst = this;
         // Four slots, one per camp value, so indexing by (int)EntityCamp stays in range.
-        for (int camp = 0; camp < 4; camp++)
+        for (int camp = 0; camp < (int)EntityCamp.EC_Number; camp++)
         {
             mId2BuildingPtr.Insert(camp, new Dictionary<uint, Building>());
         }
