@@ -603,33 +603,33 @@ public class Scene : MonoBehaviour, IPathOn
 		// square.
 		int radiusnum = Mathf.CeilToInt(length / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
-		foreach (SGrid item in sGrids_Center)
+		foreach (SGrid grid in sGrids_Center)
 		{
 			// A building spanning several cells is met once per cell. The Contains check keeps it
 			// to one entry.
-			Building building2 = item.GetBuilding();
-			if (item.HasBuilding() && building2.CanBeSearched())
+			Building building = grid.GetBuilding();
+			if (grid.HasBuilding() && building.CanBeSearched())
 			{
-				int segu2 = 0;
-				int segv2 = 0;
-				building2.GetSegs(out segu2, out segv2);
+				int segu = 0;
+				int segv = 0;
+				building.GetSegs(out segu, out segv);
 				// Buildings are widened by half their segv extent in world units, so a partly
 				// overlapping building still counts.
-				if (!mTempTargets.Contains(building2) && CheckCamp(attacker.GetSelfCamp(), building2.GetSelfCamp(), stand) && CheckType(building2, targettype) && CheckRect(startpos, dir, length, width, building2.GetSkillPosition(), (float)(segv2 * GridSize) / 2f))
+				if (!mTempTargets.Contains(building) && CheckCamp(attacker.GetSelfCamp(), building.GetSelfCamp(), stand) && CheckType(building, targettype) && CheckRect(startpos, dir, length, width, building.GetSkillPosition(), (float)(segv * GridSize) / 2f))
 				{
-					mTempTargets.Add(building2);
+					mTempTargets.Add(building);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
 					}
 				}
 			}
-			List<Actor> actors = item.GetActors();
-			foreach (Actor item2 in actors)
+			List<Actor> actors = grid.GetActors();
+			foreach (Actor actor in actors)
 			{
-				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(attacker.GetSelfCamp(), item2.GetSelfCamp(), stand) && CheckType(item2, targettype) && CheckRect(startpos, dir, length, width, item2.GetSkillPosition(), 0f))
+				if (actor != null && actor.CanBeSearched() && !mTempTargets.Contains(actor) && CheckCamp(attacker.GetSelfCamp(), actor.GetSelfCamp(), stand) && CheckType(actor, targettype) && CheckRect(startpos, dir, length, width, actor.GetSkillPosition(), 0f))
 				{
-					mTempTargets.Add(item2);
+					mTempTargets.Add(actor);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
@@ -682,29 +682,29 @@ public class Scene : MonoBehaviour, IPathOn
 		int col = ToColumn(index);
 		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
-		foreach (SGrid item in sGrids_Center)
+		foreach (SGrid grid in sGrids_Center)
 		{
-			Building building2 = item.GetBuilding();
-			if (item.HasBuilding() && building2.CanBeSearched())
+			Building building = grid.GetBuilding();
+			if (grid.HasBuilding() && building.CanBeSearched())
 			{
-				int segu2 = 0;
-				int segv2 = 0;
-				building2.GetSegs(out segu2, out segv2);
-				if (!mTempTargets.Contains(building2) && CheckCamp(attacker.GetSelfCamp(), building2.GetSelfCamp(), stand) && CheckType(building2, targettype) && CheckFan(centerpos, dir, radius, degree, building2.GetSkillPosition(), 0f))
+				int segu = 0;
+				int segv = 0;
+				building.GetSegs(out segu, out segv);
+				if (!mTempTargets.Contains(building) && CheckCamp(attacker.GetSelfCamp(), building.GetSelfCamp(), stand) && CheckType(building, targettype) && CheckFan(centerpos, dir, radius, degree, building.GetSkillPosition(), 0f))
 				{
-					mTempTargets.Add(building2);
+					mTempTargets.Add(building);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
 					}
 				}
 			}
-			List<Actor> actors = item.GetActors();
-			foreach (Actor item2 in actors)
+			List<Actor> actors = grid.GetActors();
+			foreach (Actor actor in actors)
 			{
-				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(attacker.GetSelfCamp(), item2.GetSelfCamp(), stand) && CheckType(item2, targettype) && CheckFan(centerpos, dir, radius, degree, item2.GetSkillPosition(), 0f))
+				if (actor != null && actor.CanBeSearched() && !mTempTargets.Contains(actor) && CheckCamp(attacker.GetSelfCamp(), actor.GetSelfCamp(), stand) && CheckType(actor, targettype) && CheckFan(centerpos, dir, radius, degree, actor.GetSkillPosition(), 0f))
 				{
-					mTempTargets.Add(item2);
+					mTempTargets.Add(actor);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
@@ -734,14 +734,14 @@ public class Scene : MonoBehaviour, IPathOn
 			heros = ActorMgr.msInst.GetActors(attacker.GetEnemyCamp());
 		}
 		int num = -1;
-		float num2 = 10000f;
-		float num3 = 0f;
+		float minDistance = 10000f;
+		float distance = 0f;
 		for (int i = 0; i < heros.Count; i++)
 		{
-			num3 = (heros[i].GetPosition() - attacker.GetPosition()).magnitude;
-			if (num3 <= radius && num3 > minRadius && heros[i].CanBeSearched() && num2 > num3)
+			distance = (heros[i].GetPosition() - attacker.GetPosition()).magnitude;
+			if (distance <= radius && distance > minRadius && heros[i].CanBeSearched() && minDistance > distance)
 			{
-				num2 = num3;
+				minDistance = distance;
 				num = i;
 			}
 		}
@@ -768,14 +768,14 @@ public class Scene : MonoBehaviour, IPathOn
 			heros = ActorMgr.msInst.GetActors(attacker.GetSelfCamp());
 		}
 		int num = -1;
-		float num2 = 10000f;
-		float num3 = 0f;
+		float minDistance = 10000f;
+		float distance = 0f;
 		for (int i = 0; i < heros.Count; i++)
 		{
-			num3 = (heros[i].GetPosition() - attacker.GetPosition()).magnitude;
-			if (num3 <= radius && num3 >= minRadius && heros[i].CanBeSearched() && num2 > num3)
+			distance = (heros[i].GetPosition() - attacker.GetPosition()).magnitude;
+			if (distance <= radius && distance >= minRadius && heros[i].CanBeSearched() && minDistance > distance)
 			{
-				num2 = num3;
+				minDistance = distance;
 				num = i;
 			}
 		}
@@ -840,15 +840,15 @@ public class Scene : MonoBehaviour, IPathOn
 	public Entity SearchSideBuilding(Entity attacker)
 	{
 		int num = -1;
-		float num2 = 10000f;
-		float num3 = 0f;
+		float minDistance = 10000f;
+		float distance = 0f;
 		buildings = BuildingMgr.msInst.GetBuildings();
 		for (int i = 0; i < buildings.Count; i++)
 		{
-			num3 = (attacker.GetPosition() - buildings[i].GetPosition()).magnitude;
-			if (num2 > num3 && buildings[i].CanBeSearched())
+			distance = (attacker.GetPosition() - buildings[i].GetPosition()).magnitude;
+			if (minDistance > distance && buildings[i].CanBeSearched())
 			{
-				num2 = num3;
+				minDistance = distance;
 				num = i;
 			}
 		}
@@ -900,29 +900,29 @@ public class Scene : MonoBehaviour, IPathOn
 		int col = ToColumn(index);
 		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
-		foreach (SGrid item in sGrids_Center)
+		foreach (SGrid grid in sGrids_Center)
 		{
-			Building building2 = item.GetBuilding();
-			if (item.HasBuilding() && building2.CanBeSearched())
+			Building building = grid.GetBuilding();
+			if (grid.HasBuilding() && building.CanBeSearched())
 			{
-				int segu2 = 0;
-				int segv2 = 0;
-				building2.GetSegs(out segu2, out segv2);
-				if (!mTempTargets.Contains(building2) && CheckCamp(attacker.GetSelfCamp(), building2.GetSelfCamp(), stand) && CheckType(building2, targettype) && CheckLessDis(centerpos, building2.GetSkillPosition(), radius + (float)(segv2 * GridSize) / 2f))
+				int segu = 0;
+				int segv = 0;
+				building.GetSegs(out segu, out segv);
+				if (!mTempTargets.Contains(building) && CheckCamp(attacker.GetSelfCamp(), building.GetSelfCamp(), stand) && CheckType(building, targettype) && CheckLessDis(centerpos, building.GetSkillPosition(), radius + (float)(segv * GridSize) / 2f))
 				{
-					mTempTargets.Add(building2);
+					mTempTargets.Add(building);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
 					}
 				}
 			}
-			List<Actor> actors = item.GetActors();
-			foreach (Actor item2 in actors)
+			List<Actor> actors = grid.GetActors();
+			foreach (Actor actor in actors)
 			{
-				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(attacker.GetSelfCamp(), item2.GetSelfCamp(), stand) && CheckType(item2, targettype) && CheckLessDis(centerpos, item2.GetSkillPosition(), radius))
+				if (actor != null && actor.CanBeSearched() && !mTempTargets.Contains(actor) && CheckCamp(attacker.GetSelfCamp(), actor.GetSelfCamp(), stand) && CheckType(actor, targettype) && CheckLessDis(centerpos, actor.GetSkillPosition(), radius))
 				{
-					mTempTargets.Add(item2);
+					mTempTargets.Add(actor);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
@@ -944,10 +944,10 @@ public class Scene : MonoBehaviour, IPathOn
 		int col = ToColumn(index);
 		int radiusnum = Mathf.CeilToInt(radius / GridSize);
 		List<SGrid> sGrids_Center = GetSGrids_Center(row, col, radiusnum);
-		foreach (SGrid item in sGrids_Center)
+		foreach (SGrid grid in sGrids_Center)
 		{
-			Building building = item.GetBuilding();
-			if (item.HasBuilding() && building.CanBeSearched())
+			Building building = grid.GetBuilding();
+			if (grid.HasBuilding() && building.CanBeSearched())
 			{
 				int segu = 0;
 				int segv = 0;
@@ -961,12 +961,12 @@ public class Scene : MonoBehaviour, IPathOn
 					}
 				}
 			}
-			List<Actor> actors = item.GetActors();
-			foreach (Actor item2 in actors)
+			List<Actor> actors = grid.GetActors();
+			foreach (Actor actor in actors)
 			{
-				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(camp, item2.GetSelfCamp(), stand) && CheckType(item2, targettype) && CheckLessDis(centerpos, item2.GetSkillPosition(), radius))
+				if (actor != null && actor.CanBeSearched() && !mTempTargets.Contains(actor) && CheckCamp(camp, actor.GetSelfCamp(), stand) && CheckType(actor, targettype) && CheckLessDis(centerpos, actor.GetSkillPosition(), radius))
 				{
-					mTempTargets.Add(item2);
+					mTempTargets.Add(actor);
 					if (mTempTargets.Count >= maxcount)
 					{
 						return mTempTargets;
@@ -984,21 +984,21 @@ public class Scene : MonoBehaviour, IPathOn
 	{
 		mTempTargets.Clear();
 		List<Building> allBuildings = BuildingMgr.msInst.GetAllBuildings();
-		foreach (Building item in allBuildings)
+		foreach (Building building in allBuildings)
 		{
-			if (!mTempTargets.Contains(item) && item.CanBeSearched() && CheckCamp(camp, item.GetSelfCamp(), stand) && CheckType(item, targettype))
+			if (!mTempTargets.Contains(building) && building.CanBeSearched() && CheckCamp(camp, building.GetSelfCamp(), stand) && CheckType(building, targettype))
 			{
-				mTempTargets.Add(item);
+				mTempTargets.Add(building);
 			}
 		}
-		for (EntityCamp camp2 = EntityCamp.EC_Buddy; camp2 < EntityCamp.EC_Number; ++camp2)
+		for (EntityCamp actorCamp = EntityCamp.EC_Buddy; actorCamp < EntityCamp.EC_Number; ++actorCamp)
 		{
-			List<Actor> actors = ActorMgr.msInst.GetActors(camp2);
-			foreach (Actor item2 in actors)
+			List<Actor> actors = ActorMgr.msInst.GetActors(actorCamp);
+			foreach (Actor actor in actors)
 			{
-				if (item2 != null && item2.CanBeSearched() && !mTempTargets.Contains(item2) && CheckCamp(camp, item2.GetSelfCamp(), stand) && CheckType(item2, targettype))
+				if (actor != null && actor.CanBeSearched() && !mTempTargets.Contains(actor) && CheckCamp(camp, actor.GetSelfCamp(), stand) && CheckType(actor, targettype))
 				{
-					mTempTargets.Add(item2);
+					mTempTargets.Add(actor);
 				}
 			}
 		}
@@ -1027,22 +1027,22 @@ public class Scene : MonoBehaviour, IPathOn
 	/// </summary>
 	public bool CheckType(Entity target, int targettype)
 	{
-		bool flag = target.GetEntityType() == EntityType.ET_Building;
-		bool flag2 = target.GetEntityType() == EntityType.ET_Actor;
-		bool flag3 = flag2 ? (((Actor)target).GetActorType() & ActorType.AT_NPC) != 0 : false;
-		bool flag4 = flag2 ? ((((Actor)target).GetActorType() & ActorType.AT_Hero) != 0) : false;
+		bool isBuilding = target.GetEntityType() == EntityType.ET_Building;
+		bool isActor = target.GetEntityType() == EntityType.ET_Actor;
+		bool isNpc = isActor ? (((Actor)target).GetActorType() & ActorType.AT_NPC) != 0 : false;
+		bool isHero = isActor ? ((((Actor)target).GetActorType() & ActorType.AT_Hero) != 0) : false;
 		switch (targettype)
 		{
 		case 1:
-			return flag;
+			return isBuilding;
 		case 2:
-			return flag3;
+			return isNpc;
 		case 3:
-			return flag4;
+			return isHero;
 		case 4:
-			return flag3 || flag4;
+			return isNpc || isHero;
 		case 5:
-			return flag3 || flag;
+			return isNpc || isBuilding;
 		default:
 			return true;
 		}
