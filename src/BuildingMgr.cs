@@ -32,8 +32,7 @@ public class BuildingMgr : MonoBehaviour
     /// Raised when a building is created with HP above zero, lowered by RemoveBuilding and reset to
     /// zero by RemoveBuildings.
     /// </summary>
-    private int liveBuildings = 0;
-    private HashSet<Building> countedBuildings = new HashSet<Building>();
+    private HashSet<Building> liveBuildings = new HashSet<Building>();
     public Proto.Building.Notify_BuildingInfoList dataList = null;
     private Entity mClickBuilding = null;
     private float radio = 0.0f;
@@ -211,8 +210,7 @@ public class BuildingMgr : MonoBehaviour
             // Only buildings that start alive are counted in liveBuildings.
             if (building.GetProperty().mnHP > 0)
             {
-                ++liveBuildings;
-                countedBuildings.Add(building);
+                liveBuildings.Add(building);
             }
 
             Dictionary<UInt32, Building> Id2BuildingPtr = mId2BuildingPtr[(int)ec];
@@ -232,10 +230,7 @@ public class BuildingMgr : MonoBehaviour
         Building bd = GetBuilding(ec, entityid);
         if (bd != null)
         {
-            if (countedBuildings.Remove(bd))
-            {
-                --liveBuildings;
-            }
+            liveBuildings.Remove(bd);
             Dictionary<UInt32, Building> Id2BuildingPtr = mId2BuildingPtr[(int)ec];
             Id2BuildingPtr.Remove(entityid);
             Destroy(bd.gameObject);
@@ -250,11 +245,11 @@ public class BuildingMgr : MonoBehaviour
 
     public int GetLastBuildings()
     {
-        return liveBuildings;
+        return liveBuildings.Count;
     }
 
     /// <summary>
-    /// Destroys every building of the camp and resets liveBuildings to zero for all camps, along
+    /// Destroys every building of the camp and empties liveBuildings for all camps, along
     /// with the path data.
     /// </summary>
     public bool RemoveBuildings(EntityCamp ec)
@@ -268,8 +263,7 @@ public class BuildingMgr : MonoBehaviour
 
         Id2BuildingPtr.Clear();
 
-        liveBuildings = 0;
-        countedBuildings.Clear();
+        liveBuildings.Clear();
         PathAdmin.Instance.Clear();
         return ret;
     }
