@@ -140,7 +140,8 @@ namespace UnityEngine
 
         static void CarryOutDestroys()
         {
-            foreach (var d in s_delayedDestroy.FindAll(d => s_time + 1e-6 >= d.due)) { s_delayedDestroy.Remove(d); Object.Destroy(d.obj); }
+            for (int i = s_delayedDestroy.Count - 1; i >= 0; i--)
+                if (s_time + 1e-6 >= s_delayedDestroy[i].due) { Object.Destroy(s_delayedDestroy[i].obj); s_delayedDestroy.RemoveAt(i); }
             while (s_pendingDestroy.Count > 0)
             {
                 var list = s_pendingDestroy.ToArray();
