@@ -919,14 +919,13 @@ public class SkillCDOperation
     {
         set
         {
-            // UpdateState runs before state is assigned, so when the countdown ends inside this
-            // call, the trailing assignment still leaves State true. Callers set ContinueTime
-            // first, as GetHitPassiveSkill does.
+            // state is assigned before UpdateState runs, so a countdown that ends inside this
+            // call leaves State false. Callers set ContinueTime first, as GetHitPassiveSkill does.
+            state = value;
             if(value)
             {
                 UpdateState();
             }
-            state = value;
         }
         get
         {
@@ -937,9 +936,9 @@ public class SkillCDOperation
     //状态CD倒计时
     private void UpdateState()
     {
-        // Counts down one step per second on the shared timer, so a skill with Cd 5 stays on
-        // cooldown about 5 seconds. A Cd of 0 or 1 clears the state after this first call, because
-        // UpdateState runs synchronously from the setter before the field is written.
+        // Counts down one step per second on the shared timer, the first step at once from the
+        // setter, so a skill with Cd 5 stays on cooldown about 4 seconds and a Cd of 0 or 1 is
+        // cleared by that first step.
         ContinueTime = ContinueTime - 1;
         if(ContinueTime > 0)
         {

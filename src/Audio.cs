@@ -109,11 +109,14 @@ public class Audio : MonoBehaviour
 		if (clip != null)
 		{
 			// Restarts music only when a different clip is requested, so the same track is not
-			// restarted.
+			// restarted. With music off the clip is only set, and Resume starts it.
 			if (mAudioMusic.clip == null || mAudioMusic.clip.name != name)
 			{
 				mAudioMusic.clip = clip;
-				mAudioMusic.Play();
+				if (mbMusicOn)
+				{
+					mAudioMusic.Play();
+				}
 			}
 		}
 		

@@ -162,9 +162,11 @@ public class IClt2Srv : MonoBehaviour
     // 抓取士兵
     public void RequestGetAllTrainSoldier(Action<Dictionary<object, object>> callback)
     {
-		// The callback parameter is never registered, so callers receive nothing through it.
+		// The soldiers come back in Notify_SoldierInfo, which the callback is registered for.
 		Proto.Soldier.Notify_SoldierInfo.SoldierInBarrack req = new Proto.Soldier.Notify_SoldierInfo.SoldierInBarrack();
 		req.send();
+		if (callback != null)
+			SDKMain.msInst.RegisterHandler(Proto.MsgID.Soldier.Notify_SoldierInfo, callback, false);
     }
 	//================== Soldier || Building ==================//
 

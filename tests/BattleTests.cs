@@ -193,6 +193,14 @@ function heard_all() return table.concat(heard, ';') end";
     }
 
     [Fact]
+    public void APassiveSkillWithACooldownOfOneIsFreeAgainAtOnce()
+    {
+        SkillCDOperation cd = new SkillCDOperation { ContinueTime = 1 };
+        cd.State = true;
+        Assert.False(cd.State);
+    }
+
+    [Fact]
     public void ATowerTakesTheNearestEnemyWithinItsRange()
     {
         Battle();

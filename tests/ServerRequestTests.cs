@@ -89,6 +89,32 @@ public class ServerRequestTests
         Assert.Equal(new[] { "b1", "c1", "c2" }, calls);
     }
 
+    [Fact]
+    public void TheTrainedSoldierListReachesItsCallback()
+    {
+        TestGame.Start();
+        Dictionary<object, object> got = null;
+        IClt2Srv.msInst.RequestGetAllTrainSoldier(d => got = d);
+        byte[] msg = Encoding.UTF8.GetBytes("{\"t\":\"Soldier.Notify_SoldierInfo\",\"d\":{\"n\":4}}");
+        SDKMain.msInst.OnRecvMsg(msg, 0, msg.Length);
+
+        Assert.Equal(4, Convert.ToInt32(got["n"]));
+    }
+
+    [Fact]
+    public void AHeroListRefreshedWithTheSameCountShowsTheNewPassiveSkills()
+    {
+        Func<int, Dictionary<object, object>> list = skill => TestGame.Args("hero_info_list",
+            TestGame.Args(1, TestGame.Args("passive_skill", TestGame.Args(1, skill))));
+        Proto.Hero.Notify_HeroInfoList heroes = new Proto.Hero.Notify_HeroInfoList(list(7));
+        Assert.Equal(new[] { 7 }, heroes.hero_info_list[0].passive_skill);
+
+        heroes.d = list(9);
+        Assert.Equal(new[] { 9 }, heroes.hero_info_list[0].passive_skill);
+        heroes.hero_info_list[0].passive_skill = new List<int> { 3, 5 };
+        Assert.Equal(new[] { 3, 5 }, heroes.hero_info_list[0].passive_skill);
+    }
+
     /// <summary>
     /// One frame as the peer writes it: 4-byte big-endian length, AES body under the zero key.
     /// </summary>

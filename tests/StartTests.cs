@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using SDK;
 using UnityEngine;
 using Xunit;
 
@@ -56,6 +59,49 @@ public class StartTests
         Assert.Equal(true, r[3.0]);
         Assert.Contains("made Renamed", TestGame.Log.ToString());
         Assert.Null(TestGame.Lua("unknown"));
+    }
+
+    [Fact]
+    public void FunctionAndTableWrappersGiveTheirResultsAndLeaveTheStackAsItWas()
+    {
+        TestGame.Start(@"
+            function pair(x) return x, x + 1 end
+            function getpair() return pair end
+            nested = { { 1 }, sub = { {} } }");
+        IntPtr L = SDKMain._L;
+        Lua.LuaFunction pair = (Lua.LuaFunction)TestGame.Lua("getpair");
+        int below = Lua.lua_gettop(L);
+        Lua.lua_getglobal(L, "nested");
+        Lua.LuaTable nested = new Lua.LuaTable(L, -1);
+        // A value below, as when a script's call is on the stack.
+        int top = Lua.lua_gettop(L);
+
+        Assert.Equal(new object[] { 1.0, 2.0 }, pair.Invoke(1.0));
+        Assert.Equal(2.0, pair.DelegateMethod(new object[] { 2.0 }));
+        Assert.Equal(top, Lua.lua_gettop(L));
+        // A nested table at a numeric index.
+        nested.Print();
+        Assert.Equal(top, Lua.lua_gettop(L));
+        Lua.lua_settop(L, below);
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    struct MallInfo2
+    {
+        public nuint arena, ordblks, smblks, hblks, hblkhd, usmblks, fsmblks, uordblks, fordblks, keepcost;
+    }
+
+    [DllImport("libc.so.6")]
+    static extern MallInfo2 mallinfo2();
+
+    [Fact]
+    public void StringsPassedToTheScriptAreNotKeptInNativeMemory()
+    {
+        TestGame.Start("function echo(s) return s end");
+        long before = (long)mallinfo2().uordblks;
+        for (int i = 0; i < 100000; i++)
+            TestGame.Lua("echo", "a line of text");
+        Assert.InRange((long)mallinfo2().uordblks - before, long.MinValue, 1 << 20);
     }
 
     [Fact]

@@ -81,19 +81,23 @@ public class StateAudioUiSdkReloadTimerTests
     }
 
     [Fact]
-    public void SoundSettingOffMutesEffects()
+    public void SoundSettingsOffMuteEffectsAndKeepMusicSilent()
     {
         PlayerPrefs.SetInt("UISetting_Sound", 0);
+        PlayerPrefs.SetInt("UISetting_Music", 0);
         try
         {
             TestGame.Start();
             TestGame.Call("Method.PlayAudFx", TestGame.Args("name", "click"));
             Assert.True(Audio.msInst.mAudioEffect.mute);
             Assert.False(Audio.msInst.mAudioEffect.isPlaying);
+            TestGame.Call("Method.PlayMusic", TestGame.Args("name", "town"));
+            Assert.False(Audio.msInst.mAudioMusic.isPlaying);
         }
         finally
         {
             PlayerPrefs.SetInt("UISetting_Sound", 1);
+            PlayerPrefs.SetInt("UISetting_Music", 1);
         }
     }
 

@@ -323,20 +323,15 @@ public class Notify_HeroInfo : ProtoBase
 
 
     /// <summary>
-    /// Cache for passive_skill. It is filled on first read and never reset by the setter or by
-    /// replacing d.
+    /// The list from the last read of passive_skill.
     /// </summary>
     private System.Collections.Generic.List<int> _passive_skill;
     public System.Collections.Generic.List<int> passive_skill
     {
         get
         {
-            // The list is built once from d on the first read and then returned as is. Later
-            // changes to d, or to this property through its setter, are not seen by readers that
-            // already triggered the build.
-            if (_passive_skill != null)
-                return _passive_skill;
-
+            // The list is built again from d on every read, so the setter and a d replaced by a
+            // hero list refresh are seen.
             _passive_skill = new System.Collections.Generic.List<int>();
 
             if (d != null)
@@ -1317,7 +1312,7 @@ public class Notify_HeroInfoList : ProtoBase
     {
         get
         {
-            // Unlike passive_skill, this getter re-reads d on every access, so changes to d show
+            // Like passive_skill, this getter re-reads d on every access, so changes to d show
             // up on the next read.
             if (_hero_info_list == null)
                 _hero_info_list = new System.Collections.Generic.List<Notify_HeroInfo>();

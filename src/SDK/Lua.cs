@@ -264,9 +264,8 @@ namespace SDK {
                         lua_settop(L, oldTop);
                         throw new Exception(err);
                     }
-                    // The array is sized by the whole stack height, not by the result count. Slots
-                    // past the results stay null when the stack already held values below oldTop.
-                    object[] o = new object[lua_gettop(L)];
+                    // One slot for each result above oldTop.
+                    object[] o = new object[lua_gettop(L) - oldTop];
                     for (int i = oldTop + 1; i <= lua_gettop(L); ++i)
                         o [i - oldTop - 1] = lua_tocsobject (L, i);
 
@@ -276,20 +275,27 @@ namespace SDK {
             }
 
             /// <summary>
-            /// Single-result variant used from delegate callbacks. It takes no lock and leaves its
-            /// result, or the error message, on the stack.
+            /// Single-result variant used from delegate callbacks. Like Invoke it holds the lock
+            /// and restores the stack, after its result or error message is read.
             /// </summary>
             public object DelegateMethod(object[] args)
             {
-                lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
-                for (int i = 0; i < args.Length; ++i) {
-                    lua_pushcsobject(L, args[i]);
+                lock (lua_outer_lock) {
+                    int oldTop = lua_gettop(L);
+                    lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
+                    for (int i = 0; i < args.Length; ++i) {
+                        lua_pushcsobject(L, args[i]);
+                    }
+                    int res = lua_pcall(L, args.Length, 1, 0);
+                    if (res != 0) {
+                        string err = lua_tostring(L, -1);
+                        lua_settop(L, oldTop);
+                        throw new Exception(err);
+                    }
+                    object o = lua_tocsobject(L, -1);
+                    lua_settop(L, oldTop);
+                    return o;
                 }
-                int res = lua_pcall(L, args.Length, 1, 0);
-                if (res != 0) {
-                    throw new Exception(lua_tostring(L, -1));
-                }
-                return lua_tocsobject(L, -1);
             }
 
             /// <summary>
@@ -306,7 +312,8 @@ namespace SDK {
         }
         /// <summary>
         /// Wraps a Lua table held in the registry. Every accessor fetches the table again by Ref
-        /// and restores the stack top before returning.
+        /// and restores the stack top before returning. As with LuaFunction, the reference is used
+        /// on the main thread of L, which outlives the coroutine that created it.
         /// </summary>
         public class LuaTable:LuaObject {
             IntPtr L;
@@ -317,7 +324,7 @@ namespace SDK {
                     // first and the caller's stack is left as it was.
                     lua_pushvalue(L, idx);
                     Ref = luaL_ref(L, LUA_REGISTRYINDEX);
-                    this.L = L;
+                    this.L = lua_mainthread(L);
                 }
             }
             public object this[object index]
@@ -683,26 +690,27 @@ namespace SDK {
             /// </summary>
             public void Print()
             {
-                List<string> keys = null;
-                int oldTop = lua_gettop(L);
-                lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
-                lua_pushnil(L);
-                while (lua_next(L, oldTop + 1) != 0)
-                {
-                    int keytype = lua_type(L, -2);
-                    int valuetype = lua_type(L, -1);
-                    if (valuetype == LUA_TTABLE)
+                List<object> keys = null;
+                lock (lua_outer_lock) {
+                    int oldTop = lua_gettop(L);
+                    lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
+                    lua_pushnil(L);
+                    while (lua_next(L, oldTop + 1) != 0)
                     {
-                        if (keys == null)
-                            keys = new List<string>();
-                        // lua_tostring on a numeric key converts that key in place, which can
-                        // confuse lua_next. Only string keys are safe to read this way during
-                        // traversal.
-                        keys.Add(lua_tostring(L, -2));
+                        int keytype = lua_type(L, -2);
+                        int valuetype = lua_type(L, -1);
+                        if (valuetype == LUA_TTABLE)
+                        {
+                            if (keys == null)
+                                keys = new List<object>();
+                            // The key is read as it is: lua_tostring would turn a numeric key
+                            // into a string in place and break lua_next.
+                            keys.Add(lua_tocsobject(L, -2));
+                        }
+                        lua_pop(L, 1);
                     }
-                    lua_pop(L, 1);
+                    lua_settop(L, oldTop);
                 }
-                lua_settop(L, oldTop);
                 if (keys != null)
                     for (int i = 0; i < keys.Count; ++i) {
                         LuaTable s = this[keys[i]] as LuaTable;
@@ -724,27 +732,29 @@ namespace SDK {
                     return;
                 }
                 List<string> keys = null;
-                int oldTop = lua_gettop(L);
-                lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
-                lua_pushnil(L);
-                while (lua_next(L, oldTop + 1) != 0)
-                {
-                    if (lua_type(L, -2) == LUA_TSTRING)
+                lock (lua_outer_lock) {
+                    int oldTop = lua_gettop(L);
+                    lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
+                    lua_pushnil(L);
+                    while (lua_next(L, oldTop + 1) != 0)
                     {
-                        if (lua_type(L, -1) == LUA_TTABLE)
+                        if (lua_type(L, -2) == LUA_TSTRING)
                         {
-                            if (keys == null)
-                                keys = new List<string>();
-                            keys.Add(lua_tostring(L, -2));
+                            if (lua_type(L, -1) == LUA_TTABLE)
+                            {
+                                if (keys == null)
+                                    keys = new List<string>();
+                                keys.Add(lua_tostring(L, -2));
+                            }
+                            else
+                                a(lua_tostring(L,-2),lua_tocsobject(L,-1));
                         }
-                        else
-                            a(lua_tostring(L,-2),lua_tocsobject(L,-1));
+                        // Pops only the value and keeps the key on the stack for the next lua_next
+                        // step.
+                        lua_pop(L, 1);
                     }
-                    // Pops only the value and keeps the key on the stack for the next lua_next
-                    // step.
-                    lua_pop(L, 1);
+                    lua_settop(L, oldTop);
                 }
-                lua_settop(L, oldTop);
                 if (keys != null)
                     for (int i = 0; i < keys.Count; ++i) {
                         LuaTable s = this[keys[i]] as LuaTable;
@@ -770,11 +780,13 @@ namespace SDK {
             /// </summary>
             public uint Length {
                 get {
-                    int oldTop = lua_gettop(L);
-                    lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
-                    uint l = lua_objlen(L, oldTop + 1);
-                    lua_settop(L, oldTop);
-                    return l;
+                    lock (lua_outer_lock) {
+                        int oldTop = lua_gettop(L);
+                        lua_rawgeti(L, LUA_REGISTRYINDEX, Ref);
+                        uint l = lua_objlen(L, oldTop + 1);
+                        lua_settop(L, oldTop);
+                        return l;
+                    }
                 }
             }
         }
@@ -1012,11 +1024,13 @@ namespace SDK {
 			lua_pushstdcallcfunction (L, fn);
 		}
 		/// <summary>
-		/// The ANSI copy from StringToHGlobalAnsi is not freed here. Characters outside the system
-		/// code page are replaced during conversion.
+		/// Lua copies the string, so the ANSI copy from StringToHGlobalAnsi is freed after the
+		/// push. Characters outside the system code page are replaced during conversion.
 		/// </summary>
 		public static void lua_pushstring (IntPtr L, string s) {
-			lua_pushstring (L, Marshal.StringToHGlobalAnsi (s));
+			IntPtr p = Marshal.StringToHGlobalAnsi (s);
+			lua_pushstring (L, p);
+			Marshal.FreeHGlobal (p);
 		}
 		
 		/// <summary>
@@ -1038,7 +1052,9 @@ namespace SDK {
 		}
 				
 		public static void lua_getfield (IntPtr L, int idx, string k) {
-			lua_getfield (L, idx, Marshal.StringToHGlobalAnsi (k));
+			IntPtr p = Marshal.StringToHGlobalAnsi (k);
+			lua_getfield (L, idx, p);
+			Marshal.FreeHGlobal (p);
 		}
 		
 		/// <summary>
@@ -1050,11 +1066,16 @@ namespace SDK {
 		}
 		
 		public static int luaL_newmetatable (IntPtr L, string tname) {
-			return luaL_newmetatable (L, Marshal.StringToHGlobalAnsi (tname));
+			IntPtr p = Marshal.StringToHGlobalAnsi (tname);
+			int r = luaL_newmetatable (L, p);
+			Marshal.FreeHGlobal (p);
+			return r;
 		}
 		
 		public static void lua_setfield (IntPtr L, int idx, string k) {
-			lua_setfield (L, idx, Marshal.StringToHGlobalAnsi (k));
+			IntPtr p = Marshal.StringToHGlobalAnsi (k);
+			lua_setfield (L, idx, p);
+			Marshal.FreeHGlobal (p);
 		}
 		
 		/// <summary>
@@ -1077,7 +1098,10 @@ namespace SDK {
 		}
 				
 		public static string luaL_findtable (IntPtr L, int idx, string fname, int szhint) {
-			return Marshal.PtrToStringAnsi (luaL_findtable (L, idx, Marshal.StringToHGlobalAnsi (fname), szhint));
+			IntPtr p = Marshal.StringToHGlobalAnsi (fname);
+			string r = Marshal.PtrToStringAnsi (luaL_findtable (L, idx, p, szhint));
+			Marshal.FreeHGlobal (p);
+			return r;
 		}
 
 		/// <summary>
